@@ -215,7 +215,7 @@ namespace BankPayment
 			}
 			else formSizeChanged();
 		}
-		private void treeService_Click(object sender, System.EventArgs e)
+		public void treeService_Click(object sender, System.EventArgs e)
 		{
 			if(treeService.Nodes.Count == 0) return;
 			pnlMyPay.Visible = true;

@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
 using DevExpress.XtraEditors;
 using BankPayment.Forms;
-using BankPayment.ConForms;
 using BankPayment.MiscForms;
 using BankPayment.GridPrints;
 using BankPayment.Classes;
@@ -381,6 +380,78 @@ namespace BankPayment
         }
         
         
+		/// <summary>
+		/// Fills SchePay with the approved payments of the selected originator that fall due from
+		/// today through the number of weeks chosen (the first choice when none is), one row a
+		/// date: credits and debits apart, with their share of the originator's daily limits.
+		/// </summary>
+		private void comBoxWeek_SelectedIndexChanged(object sender, System.EventArgs e)
+		{
+			DataTable schePay = schePayDataSet.Tables["SchePay"];
+			schePay.Clear();
+			if (rOriginator == -1) return;
+			int weeks = int.Parse((comBoxWeek.SelectedIndex == -1 ? comBoxWeek.Properties.Items[0] : comBoxWeek.SelectedItem).ToString());
+			string sql = "SELECT PP.DueDate, SER.ServiceType, COUNT(*) AS Vol, SUM(PP.Amount) AS Amt, O.CreditLimit, O.DebitLimit "
+				+ "FROM Originator O INNER JOIN (Service SER INNER JOIN (Contract C INNER JOIN ProcessedPayment PP ON C.UniqueID = PP.RContract) "
+				+ "ON SER.UniqueID = C.RService) ON O.UniqueID = SER.PrimaryAccount "
+				+ "WHERE O.UniqueID = ? AND PP.DueDate BETWEEN ? AND ? "
+				+ "GROUP BY PP.DueDate, SER.ServiceType, O.CreditLimit, O.DebitLimit ORDER BY PP.DueDate";
+			OleDbConnection con = ConFactory.getConnection();
+			try
+			{
+				con.Open();
+				OleDbCommand cmd = new OleDbCommand(sql, con);
+				cmd.Parameters.Add("@ROriginator", OleDbType.BigInt, 0).Value = rOriginator;
+				cmd.Parameters.Add("@FromDate", OleDbType.DBDate, 0).Value = DateTime.Today;
+				cmd.Parameters.Add("@ToDate", OleDbType.DBDate, 0).Value = DateTime.Today.AddDays(weeks * 7);
+				OleDbDataReader reader = cmd.ExecuteReader();
+				DataRow row = null;
+				while (reader.Read())
+				{
+					string date = DateTime.Parse(reader["DueDate"].ToString()).ToShortDateString();
+					if (row == null || !date.Equals(row["Date"]))
+					{
+						row = schePay.NewRow();
+						row["No"] = schePay.Rows.Count + 1;
+						row["Date"] = date;
+						row["CreditVol"] = 0;
+						row["CreditAmt"] = 0m;
+						row["DebitVol"] = 0;
+						row["DebitAmt"] = 0m;
+						row["CreditFill"] = FillText(0, reader["CreditLimit"]);
+						row["DebitFill"] = FillText(0, reader["DebitLimit"]);
+						schePay.Rows.Add(row);
+					}
+					// A service that is not "Credit" is a debit, as in the bank file.
+					string side = "Credit".Equals(reader["ServiceType"].ToString()) ? "Credit" : "Debit";
+					row[side + "Vol"] = Convert.ToInt16(reader["Vol"]);
+					row[side + "Amt"] = Convert.ToDecimal(reader["Amt"]);
+					row[side + "Fill"] = FillText(Convert.ToDecimal(reader["Amt"]), reader[side + "Limit"]);
+				}
+				reader.Close();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.ToString(), "CydeTia");
+			}
+			finally
+			{
+				if (con.State.ToString().Equals("Open"))
+				{
+					con.Close();
+				}
+			}
+		}
+
+		/// <summary>
+		/// An amount as a whole percentage of a daily limit, e.g. "87%"; empty with no limit.
+		/// </summary>
+		private static string FillText(decimal amount, object limit)
+		{
+			if (limit == DBNull.Value || Convert.ToDecimal(limit) == 0) return "";
+			return decimal.Round(amount * 100 / Convert.ToDecimal(limit), 0) + "%";
+		}
+
         private void barHelpSysReq_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
 		        Help.ShowHelp(this,Constant.hlpFilePath,"systemrequirements.htm");

@@ -318,9 +318,9 @@ namespace BankPayment.MiscForms {
                 }
             }
 
-            // The results are handed to MainForm each time the dialog loads.
-            MainForm.isValid = isValid;
-            MainForm.daysLeft = daysLeft;
+            // The results are handed to SplashForm each time the dialog loads.
+            SplashForm.isValid = isValid;
+            SplashForm.daysLeft = daysLeft;
 
 
             //Update label with software version
