@@ -48,14 +48,14 @@ namespace BankPayment.Classes
                         && (rOriginator == int.Parse(myReader["UniqueID"].ToString()))))
                         {
                             System.Collections.IEnumerator ie = homeForm.conMnuOrigi.MenuItems.GetEnumerator();
-                            // Running to the end of the enumerator clears every check mark and
-                            // leaves Current on the item just added.
+                            // Running to the end of the enumerator clears every check mark; the
+                            // item just added is the last one.
                             while (ie.MoveNext())
                             {
                                 MenuItem mi = ie.Current as MenuItem;
                                 mi.Checked = false;
                             }
-                            MenuItem mi1 = ie.Current as MenuItem;
+                            MenuItem mi1 = homeForm.conMnuOrigi.MenuItems[homeForm.conMnuOrigi.MenuItems.Count - 1];
                             mi1.Checked = true;
                             homeForm.rOriginator = int.Parse(myReader["UniqueID"].ToString());
                             origiNameSel = origiNameOne;

@@ -268,8 +268,15 @@ namespace DevExpress.XtraReports.UI
             box.Font = new Font(FontFamily.GenericMonospace, 9);
             box.Dock = DockStyle.Fill;
             box.Text = BuildText().Replace("\r\n", "\n").Replace("\n", "\r\n");
+            Button close = new Button();
+            close.Text = "Close";
+            close.Dock = DockStyle.Bottom;
+            close.Click += delegate { preview.Close(); };
             preview.Controls.Add(box);
+            preview.Controls.Add(close);
+            preview.CancelButton = close;
             preview.Show();
+            box.Select(0, 0);
         }
     }
 }

@@ -408,9 +408,11 @@ namespace System.Data.OleDb
 
         protected override void SetRowUpdatingHandler(DbDataAdapter adapter)
         {
+            // Called with the new adapter before DataAdapter is set to it, and with the old one
+            // when it is replaced.
             OleDbDataAdapter a = (OleDbDataAdapter)adapter;
-            if (a == DataAdapter) a.RowUpdating += Handler;
-            else a.RowUpdating -= Handler;
+            if (a == DataAdapter) a.RowUpdating -= Handler;
+            else a.RowUpdating += Handler;
         }
     }
 
