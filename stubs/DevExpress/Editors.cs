@@ -151,7 +151,7 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get { return SelectedIndex >= 0 ? SelectedValue : value; }
+            get { return SelectedIndex >= 0 ? SelectedValue : (value is DBNull ? null : value); }
             set { this.value = value; Select(); }
         }
 

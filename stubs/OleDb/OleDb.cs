@@ -183,7 +183,7 @@ namespace System.Data.OleDb
     {
         private OleDbType? oleDbType;
 
-        public OleDbParameter() { SourceVersion = DataRowVersion.Current; }
+        public OleDbParameter() { SourceVersion = DataRowVersion.Current; Direction = ParameterDirection.Input; }
         public OleDbParameter(string name, OleDbType dataType) : this() { ParameterName = name; oleDbType = dataType; }
         public OleDbParameter(string name, OleDbType dataType, int size) : this(name, dataType) { Size = size; }
         public OleDbParameter(string name, OleDbType dataType, int size, string srcColumn) : this(name, dataType, size) { SourceColumn = srcColumn; }
@@ -214,8 +214,12 @@ namespace System.Data.OleDb
         {
             object v = Value;
             if (v == null || v is DBNull) return DBNull.Value;
-            if (!oleDbType.HasValue) return v is DateTime ? (object)DateText((DateTime)v) : v;
             CultureInfo inv = CultureInfo.InvariantCulture;
+            if (!oleDbType.HasValue)
+            {
+                if (v is DateTime) return DateText((DateTime)v);
+                return v is float ? double.Parse(Convert.ToString(v, inv), inv) : v;
+            }
             switch (oleDbType.Value)
             {
                 case OleDbType.Boolean: return Convert.ToBoolean(v, inv);
