@@ -817,7 +817,7 @@ namespace BankPayment.Forms
 			}
 			
 			// Remembers the chosen folder so the next save dialog opens there.
-			Util.SaveFilePath("BankFilePath", saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.LastIndexOf("\\")));
+			Util.SaveFilePath("BankFilePath", saveFileDialog.FileName.Substring(0, saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar)));
 			saveFileDialog.Reset();			
 			Util.UpdateFileStatus(this.selRGrp, this.txtFileNo.Text, this.dateCreDate.Text);
 			

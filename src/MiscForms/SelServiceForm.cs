@@ -429,9 +429,9 @@ namespace BankPayment.MiscForms
 				saveFileDialog.Reset();
 				return;
 			}
-			// Stores the folder part of the chosen file, the text before the last backslash, as
+			// Stores the folder part of the chosen file, the text before the last separator, as
 			// the start folder for next time.
-			Classes.Util.SaveFilePath("TempPath", saveFileDialog.FileName.Substring(0,saveFileDialog.FileName.LastIndexOf("\\")));
+			Classes.Util.SaveFilePath("TempPath", saveFileDialog.FileName.Substring(0,saveFileDialog.FileName.LastIndexOf(Path.DirectorySeparatorChar)));
 			saveFileDialog.Reset();
 			MessageBox.Show("Template file has been created." ,"CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 		}
