@@ -16,6 +16,7 @@ namespace BankPayment.Tests
     {
         public readonly List<string> Messages = new List<string>();
         private readonly HashSet<Form> seen = new HashSet<Form>();
+        private readonly HashSet<Form> shown = new HashSet<Form>();
         private Action<Form> handle;
 
         public static Ui Run(Action act, Action<Form> handle = null)
@@ -37,16 +38,21 @@ namespace BankPayment.Tests
             foreach (Form f in new List<Form>(EnumerateForms()))
             {
                 if (seen.Contains(f) || !f.Visible || !f.IsHandleCreated) continue;
+                // A window is handled on the tick after it shows, once its Load has run.
+                if (shown.Add(f)) continue;
                 seen.Add(f);
                 if (f.GetType().Name == "MessageBoxForm")
                 {
                     Messages.Add((string)Field(f, "msgbox_text"));
-                    f.DialogResult = f.Controls.Count > 2 ? DialogResult.Yes : DialogResult.OK;
+                    MessageBoxButtons buttons = (MessageBoxButtons)Field(f, "msgbox_buttons");
+                    f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                     f.Close();
                 }
                 else
                 {
-                    handle(f);
+                    // Posted, so that a window the handler opens in turn is handled too.
+                    Form form = f;
+                    f.BeginInvoke(new Action(() => handle(form)));
                 }
             }
         }
@@ -85,6 +91,26 @@ namespace BankPayment.Tests
                 }
             }
             throw new MissingMethodException(o.GetType().Name, name);
+        }
+
+        /// <summary>The text of the report preview windows that the action opens.</summary>
+        public static string Preview(Action act)
+        {
+            string text = null;
+            act();
+            foreach (Form f in new List<Form>(EnumerateForms()))
+            {
+                if (!f.Text.StartsWith("Preview")) continue;
+                text = f.Controls[0].Text;
+                f.Close();
+            }
+            return text;
+        }
+
+        /// <summary>Types into an editor of a form by its field name.</summary>
+        public static void Type(object form, string field, string text)
+        {
+            ((Control)Field(form, field)).Text = text;
         }
 
         /// <summary>Clicks a button of a form by its field name.</summary>
