@@ -142,8 +142,7 @@ namespace BankPayment.DetailForms
 			this.label1.Size = new System.Drawing.Size(80, 12);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "User ID*";
-			this.label1.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label2
 			// 
@@ -152,8 +151,7 @@ namespace BankPayment.DetailForms
 			this.label2.Size = new System.Drawing.Size(80, 12);
 			this.label2.TabIndex = 1;
 			this.label2.Text = "First Name*";
-			this.label2.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label3
 			// 
@@ -162,8 +160,7 @@ namespace BankPayment.DetailForms
 			this.label3.Size = new System.Drawing.Size(80, 12);
 			this.label3.TabIndex = 2;
 			this.label3.Text = "Last Name*";
-			this.label3.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label4
 			// 
@@ -172,8 +169,7 @@ namespace BankPayment.DetailForms
 			this.label4.Size = new System.Drawing.Size(80, 12);
 			this.label4.TabIndex = 3;
 			this.label4.Text = "Middle Name";
-			this.label4.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label5
 			// 
@@ -182,8 +178,7 @@ namespace BankPayment.DetailForms
 			this.label5.Size = new System.Drawing.Size(80, 12);
 			this.label5.TabIndex = 4;
 			this.label5.Text = "Phone Number";
-			this.label5.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label6
 			// 
@@ -192,8 +187,7 @@ namespace BankPayment.DetailForms
 			this.label6.Size = new System.Drawing.Size(80, 12);
 			this.label6.TabIndex = 5;
 			this.label6.Text = "Email Address";
-			this.label6.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label7
 			// 
@@ -202,8 +196,7 @@ namespace BankPayment.DetailForms
 			this.label7.Size = new System.Drawing.Size(80, 12);
 			this.label7.TabIndex = 6;
 			this.label7.Text = "Password*";
-			this.label7.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// label8
 			// 
@@ -212,8 +205,7 @@ namespace BankPayment.DetailForms
 			this.label8.Size = new System.Drawing.Size(92, 12);
 			this.label8.TabIndex = 16;
 			this.label8.Text = "Password Again*";
-			this.label8.TextAlign = ((System.Drawing.ContentAlignment)(((System.Drawing.ContentAlignment.TopCenter | System.Drawing.ContentAlignment.MiddleLeft) 
-				| System.Drawing.ContentAlignment.BottomLeft)));
+			this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// groupBox1
 			// 

@@ -40,13 +40,14 @@ namespace BankPayment.Tests
         /// credit folder Rent (100.00, GST 5% and compound PST 7%, originator 1) and a debit
         /// folder Fees (50.00, no tax, originator 2), and the CPA code 450.
         /// </summary>
-        public TestDb Seed()
+        public TestDb Seed(bool withFolders = true)
         {
             Sql("UPDATE Organization SET OrgName = 'Test Org'");
             Sql("INSERT INTO Originator (OriginatorID, BankName, RBankID, RTransitID, RAccountNumber, FileNumber, CurrencyCode, DataCenterNumber, OutputFormat, CreditLimit, DebitLimit) VALUES ('ORIG000001', 'Main Bank', '0001', '12345', '1234567', '0001', 'CAD', '00100', '', 1000, 500)");
             Sql("INSERT INTO Originator (OriginatorID, BankName, RBankID, RTransitID, RAccountNumber, FileNumber, CurrencyCode, DataCenterNumber, OutputFormat) VALUES ('ORIG000002', 'Second Bank', '0002', '22222', '7654321', '0001', 'CAD', '00200', '')");
             Sql("INSERT INTO Site (ShortName, SiteName) VALUES ('ACME', 'Acme Corporation')");
             Sql("INSERT INTO CPATranCode (TranCode, Description, SeqNumber) VALUES ('450', 'Insurance', 1)");
+            if (!withFolders) return this;
             Sql("INSERT INTO Service (RSite, ShortDesc, ServiceType, BaseRate, EffectiveDate, CPATranCode, PrimaryAccount) VALUES (1, 'Rent', 'Credit', 100, '2026-01-01 00:00:00', '450', 1)");
             Sql("INSERT INTO Service (RSite, ShortDesc, ServiceType, BaseRate, EffectiveDate, CPATranCode, PrimaryAccount) VALUES (1, 'Fees', 'Debit', 50, '2026-01-01 00:00:00', '450', 2)");
             Sql("INSERT INTO TaxRate (RService, SeqNumber, TaxID, TaxRate, Compound) VALUES (1, 1, 'GST', 0.05, 0), (1, 2, 'PST', 0.07, 1)");
