@@ -293,7 +293,9 @@ namespace System.Data.OleDb
             types = new Type[r.FieldCount];
             for (int i = 0; i < names.Length; i++)
             {
-                names[i] = r.GetName(i);
+                // SQLite marks a name that a parenthesised join repeats inside, as "UniqueID:1";
+                // Jet names the column as selected.
+                names[i] = Regex.Replace(r.GetName(i), @":\d+$", "");
                 types[i] = r.GetFieldType(i);
             }
             schema = keyInfo ? r.GetSchemaTable() : null;

@@ -1,0 +1,97 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using BankPayment.DetailForms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace BankPayment.Tests
+{
+    public class ContractTests
+    {
+        /// <summary>The home screen listing the contracts of the folder Rent (ACME's second folder).</summary>
+        public static HomeForm RentFolder()
+        {
+            HomeForm home = TestDb.Home();
+            home.treeService.FocusedNode = home.treeService.Nodes[0].Nodes[1];
+            home.treeService_Click(null, null);
+            return home;
+        }
+
+        private static bool AddContract(HomeForm home, string name, string number, long frequency)
+        {
+            bool saved = false;
+            Ui.Run(() => Ui.Click(home, "butNew"), f =>
+            {
+                Ui.Type(f, "txtRefNo", number);
+                Ui.Type(f, "txtBankID", "0003");
+                Ui.Type(f, "txtTransitID", "11111");
+                Ui.Type(f, "txtAccNo", "5555555");
+                Ui.Field<LookUpEdit>(f, "lookUpFre").EditValue = frequency;
+                Ui.Type(f, "txtRate", "100");
+                Ui.Type(f, "txtCusName", name);
+                saved = Ui.Field<Control>(f, "butSave").Enabled;
+                if (saved) Ui.Click(f, "butSave");
+                else f.Close();
+            });
+            return saved;
+        }
+
+        [Fact]
+        public void ContractsOfAFolderAreListedWithTheFoldersTaxes()
+        {
+            using (TestDb db = new TestDb().Seed())
+            {
+                HomeForm home = RentFolder();
+                Assert.True(AddContract(home, "Alice Brown", "C001", 4));
+                Assert.True(AddContract(home, "Bob Green", "C002", 2));
+                Assert.False(AddContract(home, "", "C003", 2));
+                Assert.Equal(2, home.gridViewCon.RowCount);
+                DataRow alice = home.gridViewCon.GetDataRow(home.gridViewCon.LocateByValue(0, home.colCusNumber, "C001"));
+                Assert.Equal(112.35m, alice["Amount"]);
+                Assert.Equal("Fixed Day of Month", alice["FrequencyID"]);
+                Assert.Equal("Weekly", db.Sql("SELECT FrequencyID FROM PaymentFreq WHERE UniqueID = (SELECT RPaymentFreq FROM Contract WHERE CustomerNumber = 'C002')"));
+
+                home.gridViewCon.FocusedRowHandle = home.gridViewCon.LocateByValue(0, home.colCusNumber, "C001");
+                string text = null;
+                Ui.Run(() => Ui.Click(home, "butEdit"), f =>
+                {
+                    Ui.Type(f, "txtPNumber", "555-1234");
+                    text = Ui.Preview(() => Ui.Click(f, "butPrint"));
+                    Ui.Click(f, "butSave");
+                });
+                Assert.Contains("Customer Name:  Alice Brown", text);
+                Assert.Contains("Phone Number:  555-1234", text);
+                Assert.Equal("555-1234", db.Sql("SELECT PhoneNumber FROM Contract WHERE CustomerNumber = 'C001'"));
+                home.Close();
+            }
+        }
+
+        [Fact]
+        public void AnExceptionLeavesTheContractUnhandledAndHighlighted()
+        {
+            using (TestDb db = new TestDb().Seed())
+            {
+                db.Contract(1, "Alice Brown", "C001", "Weekly", DateTime.Today);
+                HomeForm home = RentFolder();
+                DateTime followUp = DateTime.Today.AddDays(3);
+                Ui.Run(() => Ui.Click(home, "butException"), f =>
+                {
+                    Ui.Field<CheckEdit>(f, "chkHandled").Checked = false;
+                    Ui.Type(f, "memDesc", "Card expired");
+                    Ui.Type(f, "dateEffeDate", followUp.ToString("d", System.Globalization.CultureInfo.InvariantCulture));
+                    Ui.Click(f, "butSave");
+                });
+                Assert.Equal("Card expired", db.Sql("SELECT Exception FROM Contract"));
+                Assert.Equal(false, db.Sql("SELECT Handled FROM Contract"));
+                Assert.Equal(followUp, DateTime.Parse(db.Sql("SELECT HandleDate FROM Contract").ToString()));
+
+                RowCellStyleEventArgs cell = new RowCellStyleEventArgs(0, Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(home, "colCusName"), null);
+                home.gridViewCon_RowCellStyle(null, cell);
+                Assert.Same(Ui.Field<StyleController>(home, "styleCon").Style, cell.CellStyle);
+                home.Close();
+            }
+        }
+    }
+}
