@@ -54,11 +54,11 @@ namespace BankPayment.Tests
             return this;
         }
 
-        /// <summary>A contract of a folder; its effective date and last pay date as dates or null.</summary>
+        /// <summary>A contract of a folder at the folder's rate; its last pay and termination dates may be null.</summary>
         public void Contract(int rService, string name, string number, string frequency, DateTime effective, DateTime? lastPay = null, DateTime? termination = null)
         {
-            Sql("INSERT INTO Contract (RService, RPaymentFreq, CustomerName, CustomerNumber, BankID, TransitID, CusAccNumber, EffectiveDate, LastPayDate, TerminationDate, BaseRate, Handled) "
-                + "VALUES (?, (SELECT UniqueID FROM PaymentFreq WHERE FrequencyID = ?), ?, ?, '0003', '11111', '5555555', ?, ?, ?, 0, 1)",
+            Sql("INSERT INTO Contract (RService, RPaymentFreq, CustomerName, CustomerNumber, BankID, TransitID, CusAccNumber, EffectiveDate, LastPayDate, TerminationDate, BaseRate, RateDriven, Handled) "
+                + "VALUES (?, (SELECT UniqueID FROM PaymentFreq WHERE FrequencyID = ?), ?, ?, '0003', '11111', '5555555', ?, ?, ?, 0, 1, 1)",
                 rService, frequency, name, number, Text(effective), lastPay == null ? null : Text(lastPay.Value), termination == null ? null : Text(termination.Value));
         }
 
