@@ -28,6 +28,14 @@ namespace BankPayment.Tests
             });
         }
 
+        /// <summary>Processes, saves and approves a batch up to the end date.</summary>
+        public static void Approve(HomeForm home, DateTime end)
+        {
+            Process(home, end);
+            Ui.Run(() => Ui.Click(home, "butSave"));
+            Ui.Run(() => Ui.Click(home, "butApprove"));
+        }
+
         /// <summary>Ticks each head node of a folder tree, which ticks its folders.</summary>
         public static void TickAll(object form, string treeName)
         {

@@ -43,8 +43,8 @@ namespace BankPayment.Tests
         public TestDb Seed(bool withFolders = true)
         {
             Sql("UPDATE Organization SET OrgName = 'Test Org'");
-            Sql("INSERT INTO Originator (OriginatorID, BankName, RBankID, RTransitID, RAccountNumber, FileNumber, CurrencyCode, DataCenterNumber, OutputFormat, CreditLimit, DebitLimit) VALUES ('ORIG000001', 'Main Bank', '0001', '12345', '1234567', '0001', 'CAD', '00100', '', 1000, 500)");
-            Sql("INSERT INTO Originator (OriginatorID, BankName, RBankID, RTransitID, RAccountNumber, FileNumber, CurrencyCode, DataCenterNumber, OutputFormat) VALUES ('ORIG000002', 'Second Bank', '0002', '22222', '7654321', '0001', 'CAD', '00200', '')");
+            Sql("INSERT INTO Originator (OriginatorID, BankName, RBankID, RTransitID, RAccountNumber, FileNumber, CurrencyCode, DataCenterNumber, OutputFormat, CreditLimit, DebitLimit) VALUES ('ORIG000001', 'Main Bank', '001', '12345', '1234567', '0001', 'CAD', '00100', '', 1000, 500)");
+            Sql("INSERT INTO Originator (OriginatorID, BankName, RBankID, RTransitID, RAccountNumber, FileNumber, CurrencyCode, DataCenterNumber, OutputFormat) VALUES ('ORIG000002', 'Second Bank', '002', '22222', '7654321', '0001', 'CAD', '00200', '')");
             Sql("INSERT INTO Site (ShortName, SiteName) VALUES ('ACME', 'Acme Corporation')");
             Sql("INSERT INTO CPATranCode (TranCode, Description, SeqNumber) VALUES ('450', 'Insurance', 1)");
             if (!withFolders) return this;
@@ -58,7 +58,7 @@ namespace BankPayment.Tests
         public void Contract(int rService, string name, string number, string frequency, DateTime effective, DateTime? lastPay = null, DateTime? termination = null)
         {
             Sql("INSERT INTO Contract (RService, RPaymentFreq, CustomerName, CustomerNumber, BankID, TransitID, CusAccNumber, EffectiveDate, LastPayDate, TerminationDate, BaseRate, RateDriven, Handled) "
-                + "VALUES (?, (SELECT UniqueID FROM PaymentFreq WHERE FrequencyID = ?), ?, ?, '0003', '11111', '5555555', ?, ?, ?, 0, 1, 1)",
+                + "VALUES (?, (SELECT UniqueID FROM PaymentFreq WHERE FrequencyID = ?), ?, ?, '003', '11111', '5555555', ?, ?, ?, 0, 1, 1)",
                 rService, frequency, name, number, Text(effective), lastPay == null ? null : Text(lastPay.Value), termination == null ? null : Text(termination.Value));
         }
 

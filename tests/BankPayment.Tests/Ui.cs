@@ -107,6 +107,13 @@ namespace BankPayment.Tests
             return text;
         }
 
+        /// <summary>Answers a file dialog: types the file's path and clicks its Save or Open button.</summary>
+        public static void SaveAs(FileDialog dialog, string path)
+        {
+            Field<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Field<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
         /// <summary>Types into an editor of a form by its field name.</summary>
         public static void Type(object form, string field, string text)
         {
