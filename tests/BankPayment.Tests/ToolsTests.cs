@@ -1,0 +1,54 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using BankPayment.Classes;
+using Xunit;
+
+namespace BankPayment.Tests
+{
+    public class ToolsTests
+    {
+        [Fact]
+        public void ABackupRestoredBringsBackTheDatabaseAsItWas()
+        {
+            // The program's own database file, beside the program (here the test host).
+            string folder = Path.Combine(Application.StartupPath, "database");
+            string live = Path.Combine(folder, "MoneyPenny.mdb");
+            string backup = Path.Combine(Path.GetTempPath(), "bp-" + Guid.NewGuid().ToString("N") + ".mdb");
+            bool made = !Directory.Exists(folder);
+            Directory.CreateDirectory(folder);
+            try
+            {
+                using (TestDb db = new TestDb().Seed())
+                {
+                    File.Copy(db.Path, live, true);
+                    File.WriteAllText(Path.Combine(folder, "SYSTEM.MDW"), "");
+                    Constant.conString = "Data Source=" + live;
+                    HomeForm home = TestDb.Home();
+                    Ui ui = Ui.Run(() => Ui.Call(home, "barBackup_ItemClick", null, null),
+                        f => Ui.SaveAs(Ui.Field<SaveFileDialog>(home, "saveFileDialog"), backup));
+                    Assert.Equal("Database has been saved.", ui.Messages[1]);
+
+                    File.Copy(live, db.Path, true);
+                    db.Contract(1, "Alice Brown", "C001", "Weekly", DateTime.Today);
+                    File.Copy(db.Path, live, true);
+
+                    ui = Ui.Run(() => Ui.Call(home, "barRestore_ItemClick", null, null),
+                        f => Ui.SaveAs(Ui.Field<OpenFileDialog>(home, "openFileDialog"), backup));
+                    Assert.StartsWith("Database has been restored.", ui.Messages[1]);
+                    home.Close();
+                    File.Copy(live, db.Path, true);
+                    Assert.Equal(0L, db.Sql("SELECT COUNT(*) FROM Contract"));
+                    Assert.Equal("Test Org", db.Sql("SELECT OrgName FROM Organization"));
+                }
+            }
+            finally
+            {
+                File.Delete(backup);
+                File.Delete("SYSTEM.MDW");
+                if (made) Directory.Delete(folder, true);
+                else File.Delete(live);
+            }
+        }
+    }
+}
