@@ -408,7 +408,7 @@ namespace BankPayment.Classes
 
         public static void CompactAccessDB()
         {
-            string connectStr = Application.StartupPath + "\\database\\CydeTia.mdb";
+            string connectStr = Application.StartupPath + "\\database\\MoneyPenny.mdb";
             object[] oPara;
 
             // Create the JRO object

@@ -6,6 +6,8 @@ namespace AxSHDocVw
 {
     public class AxWebBrowser : Label, System.ComponentModel.ISupportInitialize
     {
+        public AxWebBrowser() { TextAlign = System.Drawing.ContentAlignment.MiddleCenter; }
+
         public AxHost.State OcxState { get; set; }
         public ContainerControl ContainingControl { get; set; }
 
