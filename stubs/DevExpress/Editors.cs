@@ -251,7 +251,15 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButton : Button
     {
-        public SimpleButton() { Style = new ViewStyle(); }
+        /// <summary>
+        /// A smaller caption than the form's, as the suite draws it: Mono draws none that does not
+        /// fit whole, and the designer's buttons are 21 pixels high.
+        /// </summary>
+        public SimpleButton()
+        {
+            Style = new ViewStyle();
+            Font = new Font(FontFamily.GenericSansSerif, 7.5f);
+        }
         public ViewStyle Style { get; set; }
         /// <summary>The button's picture from an image list; the art is missing, so none shows.</summary>
         public new int ImageIndex { get; set; }
@@ -294,12 +302,13 @@ namespace DevExpress.XtraEditors
 
         public ControlNavigator()
         {
+            Font = new Font(FontFamily.GenericSansSerif, 7.5f);
             string[] captions = { "|<", "<", ">", ">|" };
             for (int i = 0; i < captions.Length; i++)
             {
                 Button b = new Button();
                 b.Text = captions[i];
-                b.Size = new Size(28, 20);
+                b.Size = new Size(32, 22);
                 b.Margin = new Padding(0);
                 int step = i;
                 b.Click += delegate { Move(step); };
