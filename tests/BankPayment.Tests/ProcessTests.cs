@@ -86,6 +86,19 @@ namespace BankPayment.Tests
                 Assert.Contains("2 payment(s) updated.", result);
                 Assert.Contains("Not found: Nobody (X999)", result);
 
+                // A payment's exception: its amount and due date change, and the contract keeps the note.
+                home.gridViewPayment.FocusedRowHandle = home.gridViewPayment.LocateByValue(0, Ui.Field<DevExpress.XtraGrid.Columns.GridColumn>(home, "colCustomerNumber"), "D001");
+                Ui.Run(() => Ui.Click(home, "butException2"), f =>
+                {
+                    Ui.Type(f, "txtAmount", "45");
+                    Ui.Type(f, "memDesc", "Partial payment");
+                    Ui.Field<CheckEdit>(f, "chkHandled").Checked = true;
+                    Ui.Click(f, "butSave");
+                });
+                Assert.Equal(45m, Rows(home, "D001")[0]["ActualAmt"]);
+                Assert.Equal(true, Rows(home, "D001")[0]["Processed"]);
+                Assert.Equal("Partial payment", db.Sql("SELECT Exception FROM Contract WHERE CustomerNumber = 'D001'"));
+
                 Ui ui = Ui.Run(() => Ui.Click(home, "butSave"));
                 Assert.Equal("Payment data has been saved.", ui.Messages[1]);
                 Assert.Equal(8L, db.Sql("SELECT COUNT(*) FROM ProcessingWIP"));

@@ -46,6 +46,7 @@ namespace BankPayment.Tests
         {
             LoginForm login = new LoginForm();
             login.Show();
+            Ui.Field<CheckEdit>(login, "chkRemUserID").Checked = true;
             Ui.Field<TextEdit>(login, "txtUserID").Text = userID;
             Ui.Field<TextEdit>(login, "txtPassword").Text = password;
             HomeForm home = null;
@@ -69,6 +70,15 @@ namespace BankPayment.Tests
 
                 Assert.Null(SignIn("ADMIN", "secret", ui, out warning));
                 Assert.Equal("Invalid user ID or password.", warning);
+
+                // The ID signed in with is remembered for the next start.
+                string remembered = null;
+                Ui.Run(() => Ui.Call(typeof(Login), "Main"), f =>
+                {
+                    if (f is LoginForm) remembered = Ui.Field<TextEdit>(f, "txtUserID").Text;
+                    f.Close();
+                });
+                Assert.Equal("ADMIN", remembered);
             }
         }
 
