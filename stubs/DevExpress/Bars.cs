@@ -39,8 +39,6 @@ namespace DevExpress.XtraBars
         public int Id { get; set; }
         public int ImageIndex { get; set; }
         public string Name { get; set; }
-        public string Hint { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
         public event ItemClickEventHandler ItemClick;
 
         public bool Enabled
@@ -54,7 +52,6 @@ namespace DevExpress.XtraBars
         {
             ToolStripMenuItem m = new ToolStripMenuItem(Caption);
             m.Enabled = enabled;
-            if (ItemShortcut != null) m.ShortcutKeys = ItemShortcut.Key;
             m.Click += delegate { PerformClick(); };
             MenuItems.Add(m);
             return m;
@@ -64,12 +61,6 @@ namespace DevExpress.XtraBars
         {
             if (enabled && ItemClick != null) ItemClick(this, new ItemClickEventArgs(this));
         }
-    }
-
-    public class BarShortcut
-    {
-        public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; private set; }
     }
 
     public class BarButtonItem : BarItem { }
@@ -111,7 +102,6 @@ namespace DevExpress.XtraBars
         public bool AllowQuickCustomization { get; set; }
         public bool MultiLine { get; set; }
         public bool UseWholeRow { get; set; }
-        public bool DrawDragBorder { get; set; }
     }
 
     public class Bar
@@ -130,7 +120,6 @@ namespace DevExpress.XtraBars
     public class BarDockControl : Control
     {
         public BarDockControl() { Size = Size.Empty; }
-        public bool CausesValidation2 { get; set; }
     }
 
     public class ListAdder : ArrayList
@@ -193,8 +182,6 @@ namespace DevExpress.XtraNavBar
         public string Caption { get; set; }
         public string Name { get; set; }
         public int SmallImageIndex { get; set; }
-        public int LargeImageIndex { get; set; }
-        public string Hint { get; set; }
         public event NavBarLinkEventHandler LinkClicked;
 
         public bool Enabled
@@ -271,7 +258,6 @@ namespace DevExpress.XtraNavBar
         public StyleCollection Styles { get; private set; }
         public NavBarGroup ActiveGroup { get; set; }
         public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
         public object View { get; set; }
         public void BeginInit() { }
         public void EndInit() { }

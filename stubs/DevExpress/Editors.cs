@@ -391,7 +391,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(object[] items) { foreach (RadioGroupItem i in items) List.Add(i); owner.Layout(this); }
     }
 
-    public class LookAndFeel { public object Style { get; set; } public bool UseDefaultLookAndFeel { get; set; } }
+    public class LookAndFeel { public object Style { get; set; } }
 
     /// <summary>A list that only keeps what the designer adds to it.</summary>
     public class LookOnlyList : ArrayList

@@ -42,10 +42,7 @@ namespace DevExpress.XtraGrid
         public GridView MainView { get { return mainView; } set { mainView = value; if (value != null) value.GridControl = this; Rebind(); } }
         public StyleCollection Styles { get; private set; }
         public ControlNavigatorLook EmbeddedNavigator { get; } = new ControlNavigatorLook();
-        public ArrayList ViewCollection { get; } = new ArrayList();
-        public ArrayList LevelDefaults { get; } = new ArrayList();
         public object LookAndFeel { get; } = new XtraEditors.Controls.LookAndFeel();
-        public bool UseEmbeddedNavigator { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { Rebind(); }
@@ -125,7 +122,6 @@ namespace DevExpress.XtraGrid.Columns
         public FormatInfo DisplayFormat { get; private set; }
         public GridSummaryItem SummaryItem { get; private set; }
         public ViewStyle Style { get; set; }
-        public object ColumnEdit { get; set; }
 
         public int SortIndex { get { return sortIndex; } set { sortIndex = value; if (View != null) View.Resort(); } }
         public ColumnSortOrder SortOrder { get { return sortOrder; } set { sortOrder = value; if (View != null) View.Resort(); } }
@@ -172,8 +168,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public ViewStyle CellStyle { get; set; }
     }
 
-    public class OptionsBehavior { public bool Editable { get; set; } = true; public bool AllowIncrementalSearch { get; set; } }
-    public class OptionsView { public bool ShowGroupedColumns { get; set; } public bool ShowGroupPanel { get; set; } public bool ShowIndicator { get; set; } public bool ShowFooter { get; set; } public bool ShowHorzLines { get; set; } public bool ShowVertLines { get; set; } }
+    public class OptionsBehavior { public bool Editable { get; set; } = true; }
+    public class OptionsView { public bool ShowGroupedColumns { get; set; } public bool ShowGroupPanel { get; set; } public bool ShowIndicator { get; set; } public bool ShowHorzLines { get; set; } public bool ShowVertLines { get; set; } }
 
     public class ViewStyleNames : Hashtable
     {

@@ -22,7 +22,6 @@ namespace DevExpress.XtraReports.UI
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseBorderWidth { get; set; }
-        public bool UseBorders { get; set; }
     }
 
     public class XRBinding
@@ -73,7 +72,6 @@ namespace DevExpress.XtraReports.UI
         public Color BackColor { get; set; }
         public TextAlignment TextAlignment { get; set; }
         public bool Multiline { get; set; }
-        public bool WordWrap { get; set; }
         public string NavigateUrl { get; set; }
         public ParentStyleUsing ParentStyleUsing { get; private set; }
         public XRBindingCollection DataBindings { get; private set; }
@@ -97,14 +95,12 @@ namespace DevExpress.XtraReports.UI
 
     public class XRLine : XRControl
     {
-        public int LineWidth { get; set; }
         internal override string Print(DataRow row) { return null; }
     }
 
     public class XRPictureBox : XRControl
     {
         public Image Image { get; set; }
-        public object Sizing { get; set; }
         internal override string Print(DataRow row) { return null; }
     }
 
@@ -195,11 +191,6 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DataMember { get; set; }
         public object DataAdapter { get; set; }
-        public System.Drawing.Printing.Margins Margins { get; set; }
-        public int PageHeight { get; set; }
-        public int PageWidth { get; set; }
-        public System.Drawing.Printing.PaperKind PaperKind { get; set; }
-        public bool Landscape { get; set; }
         public string Version { get; set; }
         public void BeginInit() { }
         public void EndInit() { }

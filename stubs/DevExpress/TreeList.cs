@@ -56,7 +56,6 @@ namespace DevExpress.XtraTreeList
         public BehaviorOptionsFlags BehaviorOptions { get; set; }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public object StateImageList { get; set; }
-        public object SelectImageList { get; set; }
         public new XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
 
         /// <summary>Raised when a node's state image (its check box here) is clicked, the node focused.</summary>
@@ -102,11 +101,6 @@ namespace DevExpress.XtraTreeList
             (parent == null ? base.Nodes : parent.Node.Nodes).Add(node.Node);
             node.StateImageIndex = stateImageIndex;
             return node;
-        }
-
-        public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
-        {
-            return AppendNode(nodeData, parentNode == null ? -1 : parentNode.Id, -1, -1, -1);
         }
 
         internal int ColumnIndex(object column)
@@ -198,7 +192,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; private set; }
         public TreeListNodes Nodes { get; private set; }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
-        public bool HasChildren { get { return Node.Nodes.Count > 0; } }
         public TreeList TreeList { get { return tree; } }
 
         public bool Visible { get { return ParentNode == null || (ParentNode.Expanded && ParentNode.Visible); } }

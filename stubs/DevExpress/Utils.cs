@@ -16,7 +16,6 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum FormatType { None, Numeric, DateTime, Custom }
-    public enum DefaultBoolean { True, False, Default }
 
     /// <summary>A look of a control part; the first two colours given are the back and fore colour.</summary>
     public class ViewStyle
@@ -34,14 +33,9 @@ namespace DevExpress.Utils
 
         private bool backSet, foreSet;
         public Color BackColor { get; set; }
-        public Color BackColor2 { get; set; }
         public Color ForeColor { get; set; }
         public Font Font { get; set; }
         public StyleOptions Options { get; set; }
-        public HorzAlignment HAlignment { get; set; }
-        public VertAlignment VAlignment { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
-        public bool WordWrap { get; set; }
     }
 
     public class ViewStyleEx : ViewStyle
