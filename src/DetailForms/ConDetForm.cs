@@ -405,26 +405,33 @@ namespace BankPayment.DetailForms
 			report.txtEndDate.Text = dateEnd.Text;
 			report.perpetual.Checked = chkPerpetual.Checked;
 			report.txtType.Text = chkRateDriven.Checked ? "Rate Driven" : "Own Rate";
-			report.txtRate.Text = txtRate.Text;
-			report.txtAmount.Text = dataRow["Amount"].ToString();
-			// The folder's tax rates, in their order.
+			// The folder's tax rates in their order, and each tax on the base rate; a compound
+			// tax is charged on the base plus the taxes before it.
 			DevExpress.XtraReports.UI.XRLabel[] names = { report.lblTaxRate1, report.lblTaxRate2, report.lblTaxRate3 };
 			DevExpress.XtraReports.UI.XRLabel[] rates = { report.txtTaxRate1, report.txtTaxRate2, report.txtTaxRate3 };
+			DevExpress.XtraReports.UI.XRLabel[] amounts = { report.txtTax1, report.txtTax2, report.txtTax3 };
 			DevExpress.XtraReports.UI.XRCheckBox[] compounds = { null, report.compound2, report.compound3 };
 			DataTable taxes = new DataTable();
 			OleDbDataAdapter taxAda = new OleDbDataAdapter("SELECT TaxID, TaxRate, Compound FROM TaxRate WHERE RService = ? ORDER BY SeqNumber", ConFactory.getConnection());
 			taxAda.SelectCommand.Parameters.Add("@RService", OleDbType.BigInt, 0).Value = lookUpSer.EditValue == null ? -1 : lookUpSer.EditValue;
 			taxAda.Fill(taxes);
+			DataRow service = lookUpSer.SelectedIndex >= 0 ? ((DataRowView)lookUpSer.SelectedItem).Row : null;
+			decimal baseAmt = chkRateDriven.Checked && service != null ? Convert.ToDecimal(service["BaseRate"]) : Convert.ToDecimal(dataRow["BaseRate"]);
+			decimal total = baseAmt;
 			for (int i = 0; i < 3; i++)
 			{
 				bool used = i < taxes.Rows.Count;
+				decimal rate = used ? decimal.Parse(taxes.Rows[i]["TaxRate"].ToString()) : 0;
+				bool compound = used && bool.Parse(taxes.Rows[i]["Compound"].ToString());
+				decimal tax = decimal.Round((compound && i > 0 ? total : baseAmt) * rate, 2);
+				total += tax;
 				names[i].Text = used ? taxes.Rows[i]["TaxID"] + ":" : "";
-				rates[i].Text = used ? decimal.Round(decimal.Parse(taxes.Rows[i]["TaxRate"].ToString()) * 100, 2) + "%" : "";
-				if (compounds[i] != null) compounds[i].Checked = used && bool.Parse(taxes.Rows[i]["Compound"].ToString());
+				rates[i].Text = used ? decimal.Round(rate * 100, 2) + "%" : "";
+				amounts[i].Text = used ? tax.ToString("0.00") : "";
+				if (compounds[i] != null) compounds[i].Checked = compound;
 			}
-			report.txtTax1.Text = "";
-			report.txtTax2.Text = "";
-			report.txtTax3.Text = "";
+			report.txtRate.Text = baseAmt.ToString("0.00");
+			report.txtAmount.Text = total.ToString("0.00");
 			report.txtPriDate.Text = DateTime.Today.ToString().Substring(0, DateTime.Today.ToString().IndexOf(" "));
 			report.txtOrgName.Text = Util.GetOrgName();
 			if (!Util.isValidUser)

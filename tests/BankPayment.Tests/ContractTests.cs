@@ -63,6 +63,9 @@ namespace BankPayment.Tests
                 });
                 Assert.Contains("Customer Name:  Alice Brown", text);
                 Assert.Contains("Phone Number:  555-1234", text);
+                Assert.Contains("PST:  7.00%", text);
+                Assert.Contains("7.35", text);
+                Assert.Contains("Amount:  112.35", text);
                 Assert.Equal("555-1234", db.Sql("SELECT PhoneNumber FROM Contract WHERE CustomerNumber = 'C001'"));
                 home.Close();
             }
