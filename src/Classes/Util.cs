@@ -663,6 +663,24 @@ namespace BankPayment.Classes
             }
         }
 
+        /// <summary>
+        /// The date, the organisation and, while the copy is not registered, the nag of a print.
+        /// </summary>
+        public static void SetPrintHeader(XRLabel txtPriDate, XRLabel txtOrgName, XRLabel lblNag)
+        {
+            txtPriDate.Text = DateTime.Today.ToString().Substring(0, DateTime.Today.ToString().IndexOf(" "));
+            txtOrgName.Text = GetOrgName();
+            if (!isValidUser)
+            {
+                lblNag.Text = nag;
+                lblNag.NavigateUrl = "http://www.vendor.example";
+            }
+            else
+            {
+                lblNag.Text = "";
+            }
+        }
+
         public static Boolean isValidKey(String key)
         {
             char[] c = key.ToCharArray();

@@ -432,17 +432,7 @@ namespace BankPayment.DetailForms
 			}
 			report.txtRate.Text = baseAmt.ToString("0.00");
 			report.txtAmount.Text = total.ToString("0.00");
-			report.txtPriDate.Text = DateTime.Today.ToString().Substring(0, DateTime.Today.ToString().IndexOf(" "));
-			report.txtOrgName.Text = Util.GetOrgName();
-			if (!Util.isValidUser)
-			{
-				report.lblNag.Text = Util.nag;
-				report.lblNag.NavigateUrl = "http://www.vendor.example";
-			}
-			else
-			{
-				report.lblNag.Text = "";
-			}
+			Util.SetPrintHeader(report.txtPriDate, report.txtOrgName, report.lblNag);
 			report.ShowPreview();
 		}
 	}

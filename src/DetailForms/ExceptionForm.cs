@@ -256,17 +256,7 @@ namespace BankPayment.DetailForms
 			report.txtEffDate.Text = dateEffeDate.Text;
 			report.txtDesc.Text = memDesc.Text;
 			report.txtRes.Text = memRes.Text;
-			report.txtPriDate.Text = DateTime.Today.ToString().Substring(0, DateTime.Today.ToString().IndexOf(" "));
-			report.txtOrgName.Text = Util.GetOrgName();
-			if (!Util.isValidUser)
-			{
-				report.lblNag.Text = Util.nag;
-				report.lblNag.NavigateUrl = "http://www.vendor.example";
-			}
-			else
-			{
-				report.lblNag.Text = "";
-			}
+			Util.SetPrintHeader(report.txtPriDate, report.txtOrgName, report.lblNag);
 			report.ShowPreview();
 		}
 

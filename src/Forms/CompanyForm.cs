@@ -492,17 +492,7 @@ namespace BankPayment.Forms
 			printForm.txtRate.Text = txtBaseRate.Text;
 			printForm.txtEffDate.Text = dateEffDate.Text;
 			printForm.txtLongDesc.Text = memLongDesc.Text;
-			printForm.txtPriDate.Text = DateTime.Today.ToString().Substring(0, DateTime.Today.ToString().IndexOf(" "));
-			printForm.txtOrgName.Text = Util.GetOrgName();
-			if (!Util.isValidUser)
-			{
-				printForm.lblNag.Text = Util.nag;
-				printForm.lblNag.NavigateUrl = "http://www.vendor.example";
-			}
-			else
-			{
-				printForm.lblNag.Text = "";
-			}
+			Util.SetPrintHeader(printForm.txtPriDate, printForm.txtOrgName, printForm.lblNag);
 			printForm.ShowPreview();
 		}
 		#endregion

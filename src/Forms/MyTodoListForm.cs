@@ -328,17 +328,7 @@ namespace BankPayment.Forms
 			report.txtPri.Text = comBoxPriority.Text;
 			report.txtDesc.Text = memDesc.Text;
 			report.completed.Checked = chkDone.Checked;
-			report.txtPriDate.Text = DateTime.Today.ToString().Substring(0, DateTime.Today.ToString().IndexOf(" "));
-			report.txtOrgName.Text = Util.GetOrgName();
-			if (!Util.isValidUser)
-			{
-				report.lblNag.Text = Util.nag;
-				report.lblNag.NavigateUrl = "http://www.vendor.example";
-			}
-			else
-			{
-				report.lblNag.Text = "";
-			}
+			Util.SetPrintHeader(report.txtPriDate, report.txtOrgName, report.lblNag);
 			report.ShowPreview();
 		}
 	}

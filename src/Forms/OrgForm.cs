@@ -572,27 +572,10 @@ namespace BankPayment.Forms
 			printForm.txtDebLimit.Text = txtDebLimit.Text;
 			printForm.chkCR.Checked = chkCR.Checked;
 			printForm.chkLF.Checked = chkLF.Checked;
-			SetPrintHeader(printForm.txtPriDate, printForm.txtOrgName, printForm.lblNag);
+			Util.SetPrintHeader(printForm.txtPriDate, printForm.txtOrgName, printForm.lblNag);
 			printForm.ShowPreview();
 		}
 
-		/// <summary>
-		/// The date, the organisation and, while the copy is not registered, the nag of a print.
-		/// </summary>
-		private void SetPrintHeader(DevExpress.XtraReports.UI.XRLabel txtPriDate, DevExpress.XtraReports.UI.XRLabel txtOrgName, DevExpress.XtraReports.UI.XRLabel lblNag)
-		{
-			txtPriDate.Text = DateTime.Today.ToString().Substring(0, DateTime.Today.ToString().IndexOf(" "));
-			txtOrgName.Text = Util.GetOrgName();
-			if (!Util.isValidUser)
-			{
-				lblNag.Text = Util.nag;
-				lblNag.NavigateUrl = "http://www.vendor.example";
-			}
-			else
-			{
-				lblNag.Text = "";
-			}
-		}
 		#endregion
 
 		#region Companies and CPA codes
@@ -642,7 +625,7 @@ namespace BankPayment.Forms
 		{
 			CPAList printForm = new CPAList();
 			printForm.oleDbCon.ConnectionString = Constant.conString;
-			SetPrintHeader(printForm.txtPriDate, printForm.txtOrgName, printForm.lblNag);
+			Util.SetPrintHeader(printForm.txtPriDate, printForm.txtOrgName, printForm.lblNag);
 			printForm.ShowPreview();
 		}
 		#endregion
