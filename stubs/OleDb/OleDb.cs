@@ -109,19 +109,19 @@ namespace System.Data.OleDb
 
         public override int ExecuteNonQuery()
         {
-            using (SqliteCommand cmd = Build()) return Jet(cmd.ExecuteNonQuery);
+            using (SqliteCommand cmd = Build()) return Jet(cmd.ExecuteNonQuery, CommandText);
         }
 
         public override object ExecuteScalar()
         {
-            using (SqliteCommand cmd = Build()) return Jet(cmd.ExecuteScalar);
+            using (SqliteCommand cmd = Build()) return Jet(cmd.ExecuteScalar, CommandText);
         }
 
         /// <summary>
         /// Runs a statement and gives a broken key or relationship in Jet's words, which the
         /// program's messages look for.
         /// </summary>
-        private static T Jet<T>(Func<T> run)
+        private static T Jet<T>(Func<T> run, string sql)
         {
             try
             {
@@ -131,8 +131,10 @@ namespace System.Data.OleDb
             {
                 if (e.Message.Contains("UNIQUE"))
                     throw new OleDbException("The changes you requested to the table were not successful because they would create duplicate values in the index, primary key, or relationship. (" + e.Message + ")");
-                if (e.Message.Contains("FOREIGN KEY"))
+                if (e.Message.Contains("FOREIGN KEY") && sql.TrimStart().StartsWith("DELETE", StringComparison.OrdinalIgnoreCase))
                     throw new OleDbException("The record cannot be deleted or changed because another table includes related records. (" + e.Message + ")");
+                if (e.Message.Contains("FOREIGN KEY"))
+                    throw new OleDbException("You cannot add or change a record because a related record is required. (" + e.Message + ")");
                 throw;
             }
         }

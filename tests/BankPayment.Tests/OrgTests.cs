@@ -80,6 +80,24 @@ namespace BankPayment.Tests
         }
 
         [Fact]
+        public void ACompanyWithFoldersIsNotDeleted()
+        {
+            using (TestDb db = new TestDb().Seed())
+            {
+                HomeForm home = TestDb.Home();
+                OrgForm form = new OrgForm(home.permissions, home);
+                form.Show();
+                Ui.Field<TabControl>(form, "tabOrg").SelectedIndex = 1;
+                Ui ui = Ui.Run(() => Ui.Click(form, "butEditSite"), f => Ui.Click(f, "butDelete"));
+                Assert.Equal("The data being deleted has related services. Please delete related data first.", ui.Messages[1]);
+                Assert.Equal(1, form.gridViewSite.RowCount);
+                Assert.Equal(1L, db.Sql("SELECT COUNT(*) FROM Site"));
+                form.Close();
+                home.Close();
+            }
+        }
+
+        [Fact]
         public void CpaCodesAreAddedAndListed()
         {
             using (TestDb db = new TestDb())
