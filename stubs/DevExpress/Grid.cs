@@ -187,6 +187,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private DataTable table;
         private int focused;
         private bool initializing;
+        private bool collapsed;
 
         public GridView()
         {
@@ -249,6 +250,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (initializing || grid == null) return;
             table = grid.ResolveTable();
             view = table == null ? null : new DataView(table);
+            if (view != null) view.ListChanged += (sender, e) => { if (e.ListChangedType == ListChangedType.Reset) collapsed = false; };
             Resort();
             DataGridView t = grid.Table;
             t.DataSource = null;
@@ -313,8 +315,15 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         private void CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            if (RowCellStyle == null || e.RowIndex < 0 || e.RowIndex >= RowCount) return;
+            if (e.RowIndex < 0 || e.RowIndex >= RowCount) return;
             GridColumn c = (GridColumn)grid.Table.Columns[e.ColumnIndex].Tag;
+            // A group's value shows on its first row; a folded group shows that value alone.
+            if (c.GroupIndex >= 0 ? !GroupStarts(e.RowIndex) : collapsed)
+            {
+                e.Value = "";
+                e.FormattingApplied = true;
+            }
+            if (RowCellStyle == null) return;
             RowCellStyleEventArgs args = new RowCellStyleEventArgs(e.RowIndex, c, null);
             RowCellStyle(this, args);
             if (args.CellStyle == null) return;
@@ -343,6 +352,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (c.Visible) { t.CurrentCell = t.Rows[focused].Cells[c.Index]; break; }
             }
             catch (InvalidOperationException) { }
+            catch (ArgumentException) { }
         }
 
         public void MoveFirst() { Focus(0); }
@@ -383,8 +393,28 @@ namespace DevExpress.XtraGrid.Views.Grid
             grid.Table.BindingContext[grid.Table.DataSource].EndCurrentEdit();
         }
 
-        public void CollapseAllGroups() { }
-        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { collapsed = true; ShowGroups(); }
+        public void ExpandAllGroups() { collapsed = false; ShowGroups(); }
+
+        /// <summary>The rows of a folded group are hidden but its first, which stands for the group.</summary>
+        private void ShowGroups()
+        {
+            DataGridView t = grid == null ? null : grid.Table;
+            if (t == null || t.DataSource == null || t.BindingContext == null) return;
+            CurrencyManager cm = (CurrencyManager)t.BindingContext[t.DataSource];
+            cm.SuspendBinding();
+            for (int i = 0; i < t.Rows.Count && i < RowCount; i++) t.Rows[i].Visible = !collapsed || GroupStarts(i);
+            cm.ResumeBinding();
+            t.Invalidate();
+        }
+
+        private bool GroupStarts(int rowHandle)
+        {
+            if (rowHandle == 0) return true;
+            foreach (GridColumn c in Columns)
+                if (c.GroupIndex >= 0 && !Equals(GetDataRow(rowHandle)[c.FieldName], GetDataRow(rowHandle - 1)[c.FieldName])) return true;
+            return false;
+        }
     }
 }
 

@@ -126,6 +126,14 @@ namespace DevExpress.XtraTreeList
 
         private bool syncing;
 
+        /// <summary>A node is focused as the mouse goes down on it, so Click sees it focused.</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            TreeNode node = GetNodeAt(e.Location);
+            if (node != null) SelectedNode = node;
+            base.OnMouseDown(e);
+        }
+
         protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
         {
             base.OnBeforeCheck(e);
