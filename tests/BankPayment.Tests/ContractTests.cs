@@ -10,11 +10,13 @@ namespace BankPayment.Tests
 {
     public class ContractTests
     {
-        /// <summary>The home screen listing the contracts of the folder Rent (ACME's second folder).</summary>
+        /// <summary>The home screen listing the contracts of the folder Rent (ACME's second folder), clicked in the tree.</summary>
         public static HomeForm RentFolder()
         {
             HomeForm home = TestDb.Home();
-            home.treeService.FocusedNode = home.treeService.Nodes[0].Nodes[1];
+            home.treeService.Nodes[0].Expanded = true;
+            System.Drawing.Rectangle rent = ((TreeView)home.treeService).Nodes[0].Nodes[1].Bounds;
+            Ui.Call(home.treeService, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, rent.X + 2, rent.Y + 2, 0));
             home.treeService_Click(null, null);
             return home;
         }
