@@ -432,7 +432,7 @@ namespace BankPayment
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.ToString(), "CydeTia");
+				MessageBox.Show(ex.ToString(), "BankPayment");
 			}
 			finally
 			{

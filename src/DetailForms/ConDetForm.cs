@@ -346,7 +346,7 @@ namespace BankPayment.DetailForms
 
 		private void butDelete_Click(object sender, System.EventArgs e)
 		{
-			if (MessageBox.Show("Delete contract [" + dataRow["CustomerName"] + "]?", "CydeTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (MessageBox.Show("Delete contract [" + dataRow["CustomerName"] + "]?", "BankPayment", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 			{
 				return;
 			}
@@ -378,9 +378,9 @@ namespace BankPayment.DetailForms
 			catch (Exception err)
 			{
 				if (err.ToString().IndexOf("duplicate values") > 0)
-					MessageBox.Show("Duplicated reference numbers are not permitted.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show("Duplicated reference numbers are not permitted.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				else
-					MessageBox.Show(err.ToString(), "CydeTia");
+					MessageBox.Show(err.ToString(), "BankPayment");
 				return false;
 			}
 		}

@@ -182,7 +182,7 @@ namespace BankPayment.DetailForms
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.ToString(), "CydeTia");
+				MessageBox.Show(ex.ToString(), "BankPayment");
 			}
 			finally
 			{
@@ -216,7 +216,7 @@ namespace BankPayment.DetailForms
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.ToString(), "CydeTia");
+				MessageBox.Show(ex.ToString(), "BankPayment");
 				return;
 			}
 			finally

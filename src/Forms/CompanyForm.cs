@@ -443,7 +443,7 @@ namespace BankPayment.Forms
 
 		private void butDelete_Click(object sender, System.EventArgs e)
 		{
-			if (MessageBox.Show("Delete folder [" + serRow["ShortDesc"] + "]?", "CydeTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (MessageBox.Show("Delete folder [" + serRow["ShortDesc"] + "]?", "BankPayment", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 			{
 				return;
 			}
@@ -469,11 +469,11 @@ namespace BankPayment.Forms
 			{
 				if (serRow.RowState != DataRowState.Detached) serRow.ClearErrors();
 				if (err.ToString().IndexOf("duplicate values") > 0)
-					MessageBox.Show("Duplicated folder names are not permitted in a company.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show("Duplicated folder names are not permitted in a company.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				else if (err.ToString().IndexOf("includes related") > 0)
-					MessageBox.Show("The data being deleted has related contracts or tax rates. Please delete related data first.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show("The data being deleted has related contracts or tax rates. Please delete related data first.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				else
-					MessageBox.Show(err.ToString(), "CydeTia");
+					MessageBox.Show(err.ToString(), "BankPayment");
 				return false;
 			}
 			finally

@@ -285,7 +285,7 @@ namespace BankPayment.Forms
 
 		private void butDelete_Click(object sender, System.EventArgs e)
 		{
-			if (MessageBox.Show("Delete to-do item [" + todoRow["ItemNumber"] + "]?", "CydeTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (MessageBox.Show("Delete to-do item [" + todoRow["ItemNumber"] + "]?", "BankPayment", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 			{
 				return;
 			}
@@ -311,7 +311,7 @@ namespace BankPayment.Forms
 			}
 			catch (Exception err)
 			{
-				MessageBox.Show(err.ToString(), "CydeTia");
+				MessageBox.Show(err.ToString(), "BankPayment");
 				return false;
 			}
 			finally

@@ -509,7 +509,7 @@ namespace BankPayment.Forms
 
 		private void butDeleteOri_Click(object sender, System.EventArgs e)
 		{
-			if (MessageBox.Show("Delete originator [" + oriRow["OriginatorID"] + "]?", "CydeTia", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+			if (MessageBox.Show("Delete originator [" + oriRow["OriginatorID"] + "]?", "BankPayment", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 			{
 				return;
 			}
@@ -541,11 +541,11 @@ namespace BankPayment.Forms
 			{
 				if (oriRow.RowState != DataRowState.Detached) oriRow.ClearErrors();
 				if (err.ToString().IndexOf("duplicate values") > 0)
-					MessageBox.Show("Duplicated originator IDs are not permitted.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show("Duplicated originator IDs are not permitted.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				else if (err.ToString().IndexOf("includes related") > 0)
-					MessageBox.Show("The originator has related folders. Please delete related data first.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show("The originator has related folders. Please delete related data first.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				else
-					MessageBox.Show(err.ToString(), "CydeTia");
+					MessageBox.Show(err.ToString(), "BankPayment");
 				return false;
 			}
 			finally

@@ -141,7 +141,7 @@ namespace BankPayment.Forms
 			gridCli.DataSource = cliDataSet.Tables["Contract"];
 			if (gridViewCli.RowCount == 0)
 			{
-				MessageBox.Show("No client has been found.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				MessageBox.Show("No client has been found.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			}
 		}
 

@@ -161,7 +161,7 @@ namespace BankPayment.MiscForms
 			string key = txtKey.Text.Trim();
 			if (key.Length != 14 || !Util.isValidKey(key))
 			{
-				MessageBox.Show("The product key is not valid.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show("The product key is not valid.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			Util.ActiveKey(txtOrgName.Text, txtUserName.Text, txtEmail.Text, key);
@@ -180,7 +180,7 @@ namespace BankPayment.MiscForms
 			loginForm.lblOrgName.Text = txtOrgName.Text;
 			loginForm.butPurchase.Text = "&New Release";
 			loginForm.butActivate.Text = "&Reg. Info";
-			MessageBox.Show("The product has been activated.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show("The product has been activated.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Information);
 			this.Close();
 		}
 	}

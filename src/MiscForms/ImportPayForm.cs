@@ -115,7 +115,7 @@ namespace BankPayment.MiscForms
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.Message, "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show(ex.Message, "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 

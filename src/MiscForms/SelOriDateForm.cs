@@ -155,7 +155,7 @@ namespace BankPayment.MiscForms
 		{
 			if (lookUpOri.EditValue == null || datFromDate.EditValue == null || datToDate.EditValue == null)
 			{
-				MessageBox.Show("Please choose an originator and the dates.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				MessageBox.Show("Please choose an originator and the dates.", "BankPayment", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return;
 			}
 			gridForecast.DataSource = Forecast(Convert.ToInt64(lookUpOri.EditValue), datFromDate.DateTime, datToDate.DateTime);

@@ -99,7 +99,7 @@ namespace BankPayment.MiscForms
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(ex.ToString(), "CydeTia");
+				MessageBox.Show(ex.ToString(), "BankPayment");
 			}
 			finally
 			{
