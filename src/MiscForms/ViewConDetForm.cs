@@ -20,7 +20,7 @@ namespace BankPayment.MiscForms
 			"SiteName", "ShortDesc", "CustomerName", "CustomerNumber", "PhoneNumber", "EmailAddress", "Street",
 			"City", "Country", "BankID", "TransitID", "CusAccNumber", "FrequencyID", "EffectiveDate",
 			"TerminationDate", "Perpetual", "RateDriven", "BaseRate", "LastPayDate", "Exception", "Resolution"};
-		public System.Windows.Forms.Label[] values = new System.Windows.Forms.Label[fields.Length];
+		private System.Windows.Forms.Label[] values = new System.Windows.Forms.Label[fields.Length];
 		private DevExpress.XtraEditors.SimpleButton butExit;
 		private System.ComponentModel.Container components = null;
 

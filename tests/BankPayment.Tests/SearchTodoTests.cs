@@ -30,7 +30,7 @@ namespace BankPayment.Tests
                 string shown = null;
                 Ui.Run(() => Ui.Call(form, "gridViewCli_DoubleClick", null, EventArgs.Empty), f =>
                 {
-                    shown = ((ViewConDetForm)f).values[2].Text + " " + ((ViewConDetForm)f).values[1].Text;
+                    shown = Ui.Field<Label[]>(f, "values")[2].Text + " " + Ui.Field<Label[]>(f, "values")[1].Text;
                     f.Close();
                 });
                 Assert.Equal("Bob Green Fees", shown);
