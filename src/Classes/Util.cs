@@ -681,6 +681,23 @@ namespace BankPayment.Classes
             }
         }
 
+        /// <summary>
+        /// Each tax on a base amount, rounded to cents, for tax rows in their order; a compound
+        /// tax is charged on the base plus the taxes before it.
+        /// </summary>
+        public static decimal[] TaxAmounts(decimal baseAmt, System.Data.DataRow[] taxes)
+        {
+            decimal[] amounts = new decimal[taxes.Length];
+            decimal total = baseAmt;
+            for (int i = 0; i < taxes.Length; i++)
+            {
+                decimal rate = decimal.Parse(taxes[i]["TaxRate"].ToString());
+                amounts[i] = decimal.Round((bool.Parse(taxes[i]["Compound"].ToString()) ? total : baseAmt) * rate, 2);
+                total += amounts[i];
+            }
+            return amounts;
+        }
+
         public static Boolean isValidKey(String key)
         {
             char[] c = key.ToCharArray();

@@ -405,8 +405,7 @@ namespace BankPayment.DetailForms
 			report.txtEndDate.Text = dateEnd.Text;
 			report.perpetual.Checked = chkPerpetual.Checked;
 			report.txtType.Text = chkRateDriven.Checked ? "Rate Driven" : "Own Rate";
-			// The folder's tax rates in their order, and each tax on the base rate; a compound
-			// tax is charged on the base plus the taxes before it.
+			// The folder's tax rates in their order, and each tax on the base rate.
 			DevExpress.XtraReports.UI.XRLabel[] names = { report.lblTaxRate1, report.lblTaxRate2, report.lblTaxRate3 };
 			DevExpress.XtraReports.UI.XRLabel[] rates = { report.txtTaxRate1, report.txtTaxRate2, report.txtTaxRate3 };
 			DevExpress.XtraReports.UI.XRLabel[] amounts = { report.txtTax1, report.txtTax2, report.txtTax3 };
@@ -417,18 +416,16 @@ namespace BankPayment.DetailForms
 			taxAda.Fill(taxes);
 			DataRow service = lookUpSer.SelectedIndex >= 0 ? ((DataRowView)lookUpSer.SelectedItem).Row : null;
 			decimal baseAmt = chkRateDriven.Checked && service != null ? Convert.ToDecimal(service["BaseRate"]) : Convert.ToDecimal(dataRow["BaseRate"]);
+			decimal[] tax = Util.TaxAmounts(baseAmt, taxes.Select());
 			decimal total = baseAmt;
 			for (int i = 0; i < 3; i++)
 			{
-				bool used = i < taxes.Rows.Count;
-				decimal rate = used ? decimal.Parse(taxes.Rows[i]["TaxRate"].ToString()) : 0;
-				bool compound = used && bool.Parse(taxes.Rows[i]["Compound"].ToString());
-				decimal tax = decimal.Round((compound && i > 0 ? total : baseAmt) * rate, 2);
-				total += tax;
+				bool used = i < tax.Length;
+				if (used) total += tax[i];
 				names[i].Text = used ? taxes.Rows[i]["TaxID"] + ":" : "";
-				rates[i].Text = used ? decimal.Round(rate * 100, 2) + "%" : "";
-				amounts[i].Text = used ? tax.ToString("0.00") : "";
-				if (compounds[i] != null) compounds[i].Checked = compound;
+				rates[i].Text = used ? decimal.Round(decimal.Parse(taxes.Rows[i]["TaxRate"].ToString()) * 100, 2) + "%" : "";
+				amounts[i].Text = used ? tax[i].ToString("0.00") : "";
+				if (compounds[i] != null) compounds[i].Checked = used && bool.Parse(taxes.Rows[i]["Compound"].ToString());
 			}
 			report.txtRate.Text = baseAmt.ToString("0.00");
 			report.txtAmount.Text = total.ToString("0.00");

@@ -189,7 +189,8 @@ namespace BankPayment.MiscForms
 			DueDateFac dueDateFac = new DueDateFac();
 			foreach (DataRow c in contracts.Rows)
 			{
-				decimal amount = WithTaxes(decimal.Parse(c["Rate"].ToString()), taxes.Select("RService = " + c["RService"]));
+				decimal amount = decimal.Parse(c["Rate"].ToString());
+				foreach (decimal tax in Util.TaxAmounts(amount, taxes.Select("RService = " + c["RService"]))) amount += tax;
 				DateTime end = c["TerminationDate"] == DBNull.Value ? toDate : (DateTime)c["TerminationDate"];
 				if (end > toDate) end = toDate;
 				DateTime due = c["LastPayDate"] == DBNull.Value ? (DateTime)c["EffectiveDate"]
@@ -214,21 +215,6 @@ namespace BankPayment.MiscForms
 			}
 			forecast.DefaultView.Sort = "Date";
 			return forecast.DefaultView.ToTable();
-		}
-
-		/// <summary>
-		/// A base amount with up to three taxes, each rounded to cents; a compound tax is charged
-		/// on the base plus the taxes before it.
-		/// </summary>
-		private static decimal WithTaxes(decimal baseAmt, DataRow[] taxes)
-		{
-			decimal total = baseAmt;
-			foreach (DataRow tax in taxes)
-			{
-				decimal rate = decimal.Parse(tax["TaxRate"].ToString());
-				total += decimal.Round((bool.Parse(tax["Compound"].ToString()) ? total : baseAmt) * rate, 2);
-			}
-			return total;
 		}
 	}
 }
