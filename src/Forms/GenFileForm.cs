@@ -475,12 +475,11 @@ namespace BankPayment.Forms
 			numOfDebit = 0;
 			numOfCredit = 0;
 
-			JulianCalendar jc = new JulianCalendar();
 			GregorianCalendar gc = new GregorianCalendar();
 			// The date is the last three digits of the year, then the day of the year padded to
 			// three. For example, 14 February 2024 gives "024" + "045" = "024045". The text is
 			// parsed with the current culture.
-			string yearStr = jc.GetYear(DateTime.Parse(dateCreDate.Text)).ToString().Substring(1, 3);
+			string yearStr = gc.GetYear(DateTime.Parse(dateCreDate.Text)).ToString().Substring(1, 3);
 			string dayStr = gc.GetDayOfYear(DateTime.Parse(dateCreDate.Text)).ToString();
 			if (dayStr.Length == 1) {
 				dayStr = "00" + dayStr;
@@ -562,7 +561,7 @@ namespace BankPayment.Forms
 					cRecord += rightJust(amount, 10, '0');
 				
 
-					yearStr = jc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
+					yearStr = gc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
 					dayStr = gc.GetDayOfYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString();
 					if (dayStr.Length == 1) {
 						dayStr = "00" + dayStr;
@@ -618,7 +617,7 @@ namespace BankPayment.Forms
 					string amount = amountFromDB.ToString();
 					dRecord += rightJust(amount, 10, '0');
 				
-					yearStr = jc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
+					yearStr = gc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
 					dayStr = gc.GetDayOfYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString();
 					if (dayStr.Length == 1) {
 						dayStr = "00" + dayStr;
@@ -662,15 +661,16 @@ namespace BankPayment.Forms
 			// rows.
 			if (cnt == 1) {
 				MessageBox.Show("There is no transaction data. Bank file could not be generated.", "CydeTia", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				aRecord = null;
 				return;
 			}
 
 			// Fills the last credit record with blank 240-character segments. With 8 credits, 8 %
-			// 6 = 2, so 4 blanks are added.
+			// 6 = 2, so 4 blanks are added; with 12, none.
 			int remain = 0;
 			if (numOfCredit != 0) {
 				remain = numOfCredit % 6;
-				remain = 6 - remain;
+				remain = (6 - remain) % 6;
 				for (int i = 0; i < remain; i++) {
 					cRecord += leftJust("", 240, ' ');
 				}
@@ -690,7 +690,7 @@ namespace BankPayment.Forms
 
 			if (numOfDebit != 0) {
 				remain = numOfDebit % 6;
-				remain = 6 - remain;
+				remain = (6 - remain) % 6;
 				for (int i = 0; i < remain; i++) {
 					dRecord += leftJust("", 240, ' ');
 				}

@@ -35,15 +35,9 @@ namespace BankPayment.Tests
                 string folder = Path.Combine(Path.GetTempPath(), "bp-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(folder);
                 string file = Path.Combine(folder, "bank.txt");
-                Ui ui = Ui.Run(() => Ui.Click(form, "butGenerate"), f =>
-                {
-                    Ui.SaveAs(Ui.Field<SaveFileDialog>(form, "saveFileDialog"), file);
-                });
+                Ui ui = Generate(form, file);
                 Assert.Contains("switched to 'Generated'", ui.Messages[0]);
-                string[] records = File.ReadAllText(file).Split(new[] { "\r\n" }, StringSplitOptions.None);
-                Assert.Equal("", records[records.Length - 1]);
-                Assert.Equal(7, records.Length);
-                foreach (string r in new ArraySegment<string>(records, 0, 6)) Assert.Equal(1464, r.Length);
+                string[] records = Records(file, 6);
                 Assert.Equal("A000000001ORIG0000010001", records[0].Substring(0, 24));
                 Assert.Equal("00100", records[0].Substring(30, 5));
                 Assert.Equal("CAD", records[0].Substring(55, 3));
@@ -69,6 +63,77 @@ namespace BankPayment.Tests
                 Assert.Contains("Debit  D001  Bob Green", text);
                 form.Close();
                 Directory.Delete(folder, true);
+            }
+        }
+
+        /// <summary>Saves the bank file of the group shown as the file given, as Generate and the save dialog do.</summary>
+        private static Ui Generate(GenFileForm form, string file)
+        {
+            return Ui.Run(() => Ui.Click(form, "butGenerate"), f =>
+            {
+                Ui.SaveAs(Ui.Field<SaveFileDialog>(form, "saveFileDialog"), file);
+            });
+        }
+
+        /// <summary>The file's records, each ended by CR LF and each 1464 characters long.</summary>
+        private static string[] Records(string file, int count)
+        {
+            string[] records = File.ReadAllText(file).Split(new[] { "\r\n" }, StringSplitOptions.None);
+            Assert.Equal("", records[records.Length - 1]);
+            Assert.Equal(count + 1, records.Length);
+            foreach (string r in new ArraySegment<string>(records, 0, count)) Assert.Equal(1464, r.Length);
+            return records;
+        }
+
+        [Fact]
+        public void FullRecordsGetNoBlankSegmentsDatesKeepTheirYearAndAGroupOfNoPaymentsWritesNoFile()
+        {
+            using (TestDb db = new TestDb().Seed())
+            {
+                // Originator 1: six credits and six debits from 1 January; originator 2: twelve
+                // credits; originator 3: a folder at 0.00, whose group has no payments.
+                DateTime first = new DateTime(DateTime.Today.Year + 1, 1, 1);
+                db.Sql("UPDATE Originator SET CR = 1, LF = 1");
+                db.Sql("UPDATE Service SET PrimaryAccount = 1");
+                db.Sql("INSERT INTO Originator (OriginatorID, RBankID, RTransitID, RAccountNumber, FileNumber, CurrencyCode, DataCenterNumber, OutputFormat, CR, LF) VALUES ('ORIG000003', '003', '33333', '3333333', '0001', 'CAD', '00300', '', 1, 1)");
+                db.Sql("INSERT INTO Service (RSite, ShortDesc, ServiceType, BaseRate, EffectiveDate, CPATranCode, PrimaryAccount) VALUES (1, 'Dues', 'Credit', 20, '2026-01-01 00:00:00', '450', 2), (1, 'Free', 'Credit', 0, '2026-01-01 00:00:00', '450', 3)");
+                db.Contract(1, "Alice Brown", "C001", "Weekly", first);
+                db.Contract(2, "Bob Green", "D001", "Weekly", first);
+                db.Contract(3, "Carol White", "E001", "Weekly", first);
+                db.Contract(3, "Dan Black", "E002", "Weekly", first);
+                db.Contract(4, "Eve Grey", "F001", "Weekly", first);
+                HomeForm home = TestDb.Home();
+                ProcessTests.Approve(home, first.AddDays(35));
+                home.Close();
+
+                GenFileForm form = new GenFileForm();
+                form.Show();
+                LookUpEdit groups = Ui.Field<LookUpEdit>(form, "lupCtrlGrp");
+                string file = Path.Combine(Path.GetTempPath(), "bp-" + Guid.NewGuid().ToString("N") + ".txt");
+                string yy = first.ToString("yyyy").Substring(1);
+
+                groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 1");
+                Generate(form, file);
+                string[] records = Records(file, 4);
+                Assert.Equal("4500000011235" + yy + "001", records[1].Substring(24, 19));
+                Assert.Equal("4500000011235" + yy + "008", records[1].Substring(24 + 240, 19));
+                Assert.Equal("D000000003", records[2].Substring(0, 10));
+                Assert.Equal("Z000000004ORIG0000010001" + "00000000030000" + "00000006" + "00000000067410" + "00000006", records[3].Substring(0, 68));
+
+                File.Delete(file);
+                groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 2");
+                Generate(form, file);
+                records = Records(file, 4);
+                Assert.Equal("C000000003", records[2].Substring(0, 10));
+                Assert.Equal("Z000000004ORIG0000020001" + "00000000000000" + "00000000" + "00000000024000" + "00000012", records[3].Substring(0, 68));
+
+                File.Delete(file);
+                groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 3");
+                Ui ui = Generate(form, file);
+                Assert.Equal("There is no transaction data. Bank file could not be generated.", ui.Messages[0]);
+                Assert.False(File.Exists(file));
+                Assert.Equal("Pending", db.Sql("SELECT FileStatus FROM ControlGroup WHERE ROriginator = 3"));
+                form.Close();
             }
         }
     }
