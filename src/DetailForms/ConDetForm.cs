@@ -319,6 +319,7 @@ namespace BankPayment.DetailForms
 				&& !"".Equals(txtCusName.Text) && !"".Equals(txtRefNo.Text) && !"".Equals(txtBankID.Text)
 				&& !"".Equals(txtTransitID.Text) && !"".Equals(txtAccNo.Text) && !"".Equals(dateStart.Text)
 				&& (chkRateDriven.Checked || !"".Equals(txtRate.Text));
+			butPrint.Enabled = butSave.Enabled;
 		}
 
 		private void butSave_Click(object sender, System.EventArgs e)
@@ -429,6 +430,18 @@ namespace BankPayment.DetailForms
 			}
 			report.txtRate.Text = baseAmt.ToString("0.00");
 			report.txtAmount.Text = total.ToString("0.00");
+			// The contract's own payments of the batch in due-date order, each with the running
+			// total of the amounts; the report then lists these instead of filling its own.
+			OleDbDataAdapter payAda = new OleDbDataAdapter("SELECT DueDate, ActualAmt FROM ProcessingWIP WHERE RContract = ? ORDER BY DueDate", ConFactory.getConnection());
+			payAda.SelectCommand.Parameters.Add("@RContract", OleDbType.BigInt, 0).Value = dataRow["UniqueID"];
+			payAda.Fill(report.paymentDataSet, "ProcessingWIP");
+			decimal balance = 0;
+			foreach (DataRow payment in report.paymentDataSet.Tables["ProcessingWIP"].Rows)
+			{
+				balance += Convert.ToDecimal(payment["ActualAmt"]);
+				payment["Balance"] = balance;
+			}
+			report.DataAdapter = null;
 			Util.SetPrintHeader(report.txtPriDate, report.txtOrgName, report.lblNag);
 			report.ShowPreview();
 		}

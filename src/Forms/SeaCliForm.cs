@@ -136,7 +136,7 @@ namespace BankPayment.Forms
 			OleDbDataAdapter cliDataAda = new OleDbDataAdapter(sql, ConFactory.getConnection());
 			cliDataAda.SelectCommand.Parameters.AddWithValue("@CustomerName", "%" + txtSearch.Text + "%");
 			cliDataAda.SelectCommand.Parameters.AddWithValue("@CustomerNumber", "%" + txtSearch.Text + "%");
-			cliDataSet.Clear();
+			cliDataSet.Tables.Clear();
 			cliDataAda.Fill(cliDataSet, "Contract");
 			gridCli.DataSource = cliDataSet.Tables["Contract"];
 			if (gridViewCli.RowCount == 0)

@@ -307,7 +307,29 @@ namespace System.Data.OleDb
                 for (int i = 0; i < values.Length; i++) values[i] = r.IsDBNull(i) ? DBNull.Value : r.GetValue(i);
                 rows.Add(values);
             }
+            for (int i = 0; i < names.Length; i++) JetType(i);
             recordsAffected = r.RecordsAffected;
+        }
+
+        /// <summary>
+        /// Types a column as Jet does: it has no 64-bit integer (Long Integer and AutoNumber are
+        /// Int32), and an expression whose rows give numbers of more than one type (SQLite types
+        /// each value apart) is Currency.
+        /// </summary>
+        private void JetType(int i)
+        {
+            Type type = types[i];
+            foreach (object[] row in rows)
+                if (!(row[i] is DBNull) && row[i].GetType() != type && Number(type) && Number(row[i].GetType())) type = typeof(decimal);
+            if (type == typeof(long)) type = typeof(int);
+            types[i] = type;
+            foreach (object[] row in rows)
+                if (!(row[i] is DBNull) && row[i].GetType() != type && Number(type)) row[i] = Convert.ChangeType(row[i], type, CultureInfo.InvariantCulture);
+        }
+
+        private static bool Number(Type t)
+        {
+            return t == typeof(long) || t == typeof(int) || t == typeof(double) || t == typeof(decimal);
         }
 
         public override int FieldCount { get { return names.Length; } }

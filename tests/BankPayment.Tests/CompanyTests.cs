@@ -8,7 +8,7 @@ namespace BankPayment.Tests
 {
     public class CompanyTests
     {
-        private static void AddFolder(CompanyForm form, string name, string type, string rate, long originator)
+        private static void AddFolder(CompanyForm form, string name, string type, string rate, int originator)
         {
             Ui.Click(form, "butNew");
             Ui.Type(form, "txtShortDesc", name);

@@ -21,7 +21,7 @@ namespace BankPayment.Tests
             return home;
         }
 
-        private static bool AddContract(HomeForm home, string name, string number, long frequency)
+        private static bool AddContract(HomeForm home, string name, string number, int frequency)
         {
             bool saved = false;
             Ui.Run(() => Ui.Click(home, "butNew"), f =>
@@ -69,6 +69,47 @@ namespace BankPayment.Tests
                 Assert.Contains("7.35", text);
                 Assert.Contains("Amount:  112.35", text);
                 Assert.Equal("555-1234", db.Sql("SELECT PhoneNumber FROM Contract WHERE CustomerNumber = 'C001'"));
+                home.Close();
+            }
+        }
+
+        [Fact]
+        public void EditShowsTheContractsFolderAndItsPrintListsItsOwnPaymentsWithARunningBalance()
+        {
+            using (TestDb db = new TestDb().Seed())
+            {
+                DateTime today = DateTime.Today;
+                db.Sql("UPDATE Service SET BaseRate = 80 WHERE ShortDesc = 'Rent'");
+                db.Contract(1, "Alice Brown", "C001", "Weekly", today);
+                db.Contract(1, "Carol White", "C002", "Weekly", today);
+                HomeForm home = TestDb.Home();
+                ProcessTests.Process(home, today.AddDays(14));
+                Ui.Run(() => Ui.Click(home, "butSave"));
+                home.Close();
+
+                home = RentFolder();
+                home.gridViewCon.FocusedRowHandle = home.gridViewCon.LocateByValue(0, home.colCusNumber, "C002");
+                string shown = null, text = null;
+                bool printable = true;
+                Ui.Run(() => Ui.Click(home, "butEdit"), f =>
+                {
+                    shown = Ui.Field<LookUpEdit>(f, "lookUpSer").Text + " " + Ui.Field<LookUpEdit>(f, "lookUpFre").Text;
+                    text = Ui.Preview(() => Ui.Click(f, "butPrint"));
+                    Ui.Field<CheckEdit>(f, "chkRateDriven").Checked = false;
+                    Ui.Type(f, "txtRate", "");
+                    printable = Ui.Field<Control>(f, "butPrint").Enabled;
+                    Ui.Click(f, "butCancel");
+                });
+                Assert.Equal("Rent(Credit) Weekly", shown);
+                Assert.False(printable);
+                Assert.Contains("Folder:  Rent(Credit)", text);
+                Assert.Contains("Frequency:  Weekly", text);
+                Assert.Contains("Rate:  80.00", text);
+                Assert.Contains("Amount:  89.88", text);
+                Assert.Contains(today.ToString() + "  $89.88  $89.88", text);
+                Assert.Contains(today.AddDays(7).ToString() + "  $89.88  $179.76", text);
+                Assert.Contains(today.AddDays(14).ToString() + "  $89.88  $269.64", text);
+                Assert.DoesNotContain("$359.52", text);
                 home.Close();
             }
         }

@@ -35,6 +35,15 @@ namespace BankPayment.Tests
                 });
                 Assert.Equal("Bob Green Fees", shown);
 
+                // Amounts whole and not: Nadia's own rate keeps its cents after Alice's 850.
+                db.Sql("UPDATE Service SET BaseRate = 850 WHERE ShortDesc = 'Rent'");
+                db.Contract(1, "Nadia Okafor", "N001", "Weekly", DateTime.Today);
+                db.Sql("UPDATE Contract SET RateDriven = 0, BaseRate = 45.5 WHERE CustomerNumber = 'N001'");
+                form.txtSearch.Text = "o";
+                Ui.Click(form, "butSearch");
+                Assert.Equal(850m, form.gridViewCli.GetDataRow(0)["Amount"]);
+                Assert.Equal(45.50m, form.gridViewCli.GetDataRow(2)["Amount"]);
+
                 form.txtSearch.Text = "Nobody";
                 Ui ui = Ui.Run(() => Ui.Click(form, "butSearch"));
                 Assert.Equal("No client has been found.", ui.Messages[0]);

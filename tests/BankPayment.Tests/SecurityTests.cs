@@ -9,9 +9,9 @@ namespace BankPayment.Tests
 {
     public class SecurityTests
     {
-        private static void AddUser(SysUserForm form, string id, string password, string permission)
+        private static Ui AddUser(SysUserForm form, string id, string password, string permission)
         {
-            Ui.Run(() => Ui.Click(form, "butNew"), f =>
+            return Ui.Run(() => Ui.Click(form, "butNew"), f =>
             {
                 Ui.Type(f, "txtUserID", id);
                 Ui.Type(f, "txtFName", "First");
@@ -21,6 +21,7 @@ namespace BankPayment.Tests
                 foreach (string box in new[] { "chkBoxManCon", "chkBoxProPay", "chkBoxAppPay", "chkBoxGenFile" })
                     Ui.Field<CheckEdit>(f, box).Checked = box == permission;
                 Ui.Click(f, "butSave");
+                if (f.Visible) Ui.Click(f, "butCancel");
             });
         }
 
@@ -52,9 +53,12 @@ namespace BankPayment.Tests
                 AddUser(form, "clerk", "c1", "chkBoxProPay");
                 AddUser(form, "boss", "b1", "chkBoxAppPay");
                 Assert.Equal(2, form.gridViewSysUser.RowCount);
+                // User IDs compare without case: a second one differing only in case is refused.
+                Assert.Equal("Duplicated user IDs are not permitted.", AddUser(form, "Clerk", "x", "chkBoxAppPay").Messages[0]);
+                Assert.Equal(1L, db.Sql("SELECT COUNT(*) FROM SysUser WHERE UserID LIKE 'clerk'"));
                 form.Close();
 
-                Assert.Equal(new[] { true, false }, SignIn("clerk", "c1"));
+                Assert.Equal(new[] { true, false }, SignIn("CLERK", "c1"));
                 Assert.Equal(new[] { false, true }, SignIn("boss", "b1"));
 
                 HomeForm home = TestDb.Home();
