@@ -765,6 +765,7 @@ namespace BankPayment.DetailForms
 		{
 			UserDetailPrint userDetail = new UserDetailPrint();
 
+			userDetail.txtUserID.Text = txtUserID.Text;
 			userDetail.txtFirstName.Text = txtFName.Text;
 			userDetail.txtLastName.Text  = txtLName.Text;
 			userDetail.txtMiddleName.Text = txtMName.Text;

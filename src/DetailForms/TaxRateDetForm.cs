@@ -304,8 +304,11 @@ namespace BankPayment.DetailForms
 				}
 				else
 				{
-					butSave.Enabled		= true;
-					butSaveNew.Enabled	= true;
+					// Three tax rates at most: with three in the grid, a blank new entry cannot be
+					// saved and no new one can follow.
+					bool full = parentForm.gridViewTaxRate.RowCount > 2;
+					butSave.Enabled		= !(isNew && !isAdded && full);
+					butSaveNew.Enabled	= !full;
 				}
 			}
 		}

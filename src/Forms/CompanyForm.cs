@@ -429,6 +429,8 @@ namespace BankPayment.Forms
 			}
 			if (!UpdateService())
 			{
+				// A refused new row leaves the data as it was; the fields keep what was typed.
+				if (isNewSer) serDataSet.Tables["Service"].Rows.Remove(serRow);
 				return;
 			}
 			if (isNewSer)

@@ -495,6 +495,8 @@ namespace BankPayment.Forms
 			}
 			if (!UpdateOriginator())
 			{
+				// A refused new row leaves the data as it was; the fields keep what was typed.
+				if (isNewOri) oriDataSet.Tables["Originator"].Rows.Remove(oriRow);
 				return;
 			}
 			if (isNewOri)

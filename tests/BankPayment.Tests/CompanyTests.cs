@@ -51,6 +51,11 @@ namespace BankPayment.Tests
                 string text = Ui.Preview(() => Ui.Click(form, "butPrint"));
                 Assert.Contains("Fees", text);
                 Assert.Contains("ORIG000002 - Second Bank", text);
+
+                // A refused duplicate folder leaves no row behind: a valid new one saves.
+                Assert.Equal("Duplicated folder names are not permitted in a company.", Ui.Run(() => AddFolder(form, "Fees", "Debit", "50", 2)).Messages[0]);
+                Assert.Empty(Ui.Run(() => AddFolder(form, "Dues", "Credit", "20", 1)).Messages);
+                Assert.Equal(3L, db.Sql("SELECT COUNT(*) FROM Service"));
                 form.Close();
                 home.Close();
             }
@@ -68,8 +73,29 @@ namespace BankPayment.Tests
                 Ui.Call(form, "gridViewSer_DoubleClick", null, EventArgs.Empty);
                 Assert.Equal("Rent", Ui.Field<TextEdit>(form, "txtShortDesc").Text);
                 Assert.True(form.butNew2.Enabled);
-                AddTax(form, "HST", "1", false);
+                // The third rate by Save+New: the blank entry that follows cannot be saved.
+                bool[] blank = null;
+                Ui.Run(() => Ui.Click(form, "butNew2"), f =>
+                {
+                    Ui.Type(f, "txtTaxID", "HST");
+                    Ui.Type(f, "txtTaxRate", "1");
+                    Ui.Click(f, "butSaveNew");
+                    Ui.Type(f, "txtTaxID", "QST");
+                    Ui.Type(f, "txtTaxRate", "2");
+                    blank = new[] { Ui.Field<Control>(f, "butSave").Enabled, Ui.Field<Control>(f, "butSaveNew").Enabled };
+                    f.Close();
+                });
+                Assert.Equal(new[] { false, false }, blank);
                 Assert.False(form.butNew2.Enabled);
+                // Editing one of three saves it, but offers no new one after it.
+                bool saveNew = true;
+                Ui.Run(() => Ui.Call(form, "gridViewTaxRate_DoubleClick", null, EventArgs.Empty), f =>
+                {
+                    Ui.Type(f, "txtTaxRate", "3");
+                    saveNew = Ui.Field<Control>(f, "butSaveNew").Enabled;
+                    f.Close();
+                });
+                Assert.False(saveNew);
                 Assert.Equal(3L, db.Sql("SELECT COUNT(*) FROM TaxRate WHERE RService = 1"));
                 form.Close();
                 home.Close();

@@ -38,6 +38,12 @@ namespace BankPayment.Tests
                 Ui.Type(form, "txtOriID", "ORIG000001");
                 Ui ui = Ui.Run(() => Ui.Click(form, "butSaveOri"));
                 Assert.Equal("Duplicated originator IDs are not permitted.", ui.Messages[0]);
+                // The refused row is gone: a valid new one saves.
+                Ui.Click(form, "butNewOri");
+                Ui.Type(form, "txtOriID", "ORIG000303");
+                Assert.Empty(Ui.Run(() => Ui.Click(form, "butSaveOri")).Messages);
+                Assert.Equal(3L, db.Sql("SELECT COUNT(*) FROM Originator"));
+                Assert.Equal(3, form.gridViewOri.RowCount);
                 form.Close();
                 home.Close();
             }

@@ -56,6 +56,13 @@ namespace BankPayment.Tests
                 // User IDs compare without case: a second one differing only in case is refused.
                 Assert.Equal("Duplicated user IDs are not permitted.", AddUser(form, "Clerk", "x", "chkBoxAppPay").Messages[0]);
                 Assert.Equal(1L, db.Sql("SELECT COUNT(*) FROM SysUser WHERE UserID LIKE 'clerk'"));
+                string text = null;
+                Ui.Run(() => Ui.Call(form, "gridViewSysUser_DoubleClick", null, EventArgs.Empty), f =>
+                {
+                    text = Ui.Preview(() => Ui.Click(f, "butPrint"));
+                    f.Close();
+                });
+                Assert.Contains("User ID:  " + form.gridViewSysUser.GetDataRow(form.gridViewSysUser.FocusedRowHandle)["UserID"], text);
                 form.Close();
 
                 Assert.Equal(new[] { true, false }, SignIn("CLERK", "c1"));
