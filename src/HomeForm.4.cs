@@ -565,10 +565,8 @@ namespace BankPayment
 						// is deleted first.
 						File.Delete(saveFileDialog.FileName.ToString());
 						File.Copy(Application.StartupPath + @"\database\MoneyPenny.mdb", saveFileDialog.FileName.ToString());
-						// The workgroup file is given a bare file name, so its path is resolved
-						// against the current working directory and not the folder chosen for the
-						// database.
-						saveFileDialog.FileName = "SYSTEM.MDW";
+						// The workgroup file goes into the folder chosen for the database.
+						saveFileDialog.FileName = Path.Combine(Path.GetDirectoryName(saveFileDialog.FileName), "SYSTEM.MDW");
 						File.Delete(saveFileDialog.FileName.ToString());
 						File.Copy(Application.StartupPath + @"\database\SYSTEM.MDW", saveFileDialog.FileName.ToString());
 						MessageBox.Show("Database has been saved.", "MoneyPenny", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -599,9 +597,8 @@ namespace BankPayment
 						// working on what it already opened, so a restart is needed.
 						File.Delete(Application.StartupPath + @"\database\MoneyPenny.mdb");
 						File.Copy(openFileDialog.FileName.ToString(), Application.StartupPath + @"\database\MoneyPenny.mdb");
-						// The source of the workgroup file is a bare name, resolved against the
-						// current working directory.
-						openFileDialog.FileName = "SYSTEM.MDW";
+						// The workgroup file is taken from the folder of the chosen database.
+						openFileDialog.FileName = Path.Combine(Path.GetDirectoryName(openFileDialog.FileName), "SYSTEM.MDW");
 						File.Delete(Application.StartupPath + @"\database\SYSTEM.MDW");
 						File.Copy(openFileDialog.FileName.ToString(), Application.StartupPath + @"\database\SYSTEM.MDW");
 						MessageBox.Show("Database has been restored. Please exit the application first and \nthen re-log in if you would like to work with restored database.", "MoneyPenny", MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -14,9 +14,14 @@ namespace BankPayment.Tests
             // The program's own database file, beside the program (here the test host).
             string folder = Path.Combine(Application.StartupPath, "database");
             string live = Path.Combine(folder, "MoneyPenny.mdb");
-            string backup = Path.Combine(Path.GetTempPath(), "bp-" + Guid.NewGuid().ToString("N") + ".mdb");
+            // Started from a folder other than the backup's.
+            string saves = Path.Combine(Path.GetTempPath(), "bp-" + Guid.NewGuid().ToString("N"));
+            string backup = Path.Combine(saves, "MoneyPenny.mdb");
+            string current = Environment.CurrentDirectory;
             bool made = !Directory.Exists(folder);
             Directory.CreateDirectory(folder);
+            Directory.CreateDirectory(saves);
+            Environment.CurrentDirectory = Path.GetTempPath();
             try
             {
                 using (TestDb db = new TestDb().Seed())
@@ -28,6 +33,7 @@ namespace BankPayment.Tests
                     Ui ui = Ui.Run(() => Ui.Call(home, "barBackup_ItemClick", null, null),
                         f => Ui.SaveAs(Ui.Field<SaveFileDialog>(home, "saveFileDialog"), backup));
                     Assert.Equal("Database has been saved.", ui.Messages[1]);
+                    Assert.True(File.Exists(Path.Combine(saves, "SYSTEM.MDW")));
 
                     File.Copy(live, db.Path, true);
                     db.Contract(1, "Alice Brown", "C001", "Weekly", DateTime.Today);
@@ -36,6 +42,10 @@ namespace BankPayment.Tests
                     ui = Ui.Run(() => Ui.Call(home, "barRestore_ItemClick", null, null),
                         f => Ui.SaveAs(Ui.Field<OpenFileDialog>(home, "openFileDialog"), backup));
                     Assert.StartsWith("Database has been restored.", ui.Messages[1]);
+                    Assert.True(File.Exists(Path.Combine(folder, "SYSTEM.MDW")));
+                    ui = Ui.Run(() => Ui.Call(home, "barBackup_ItemClick", null, null),
+                        f => Ui.SaveAs(Ui.Field<SaveFileDialog>(home, "saveFileDialog"), backup));
+                    Assert.Equal("Database has been saved.", ui.Messages[ui.Messages.Count - 1]);
                     home.Close();
                     File.Copy(live, db.Path, true);
                     Assert.Equal(0L, db.Sql("SELECT COUNT(*) FROM Contract"));
@@ -44,8 +54,8 @@ namespace BankPayment.Tests
             }
             finally
             {
-                File.Delete(backup);
-                File.Delete("SYSTEM.MDW");
+                Environment.CurrentDirectory = current;
+                Directory.Delete(saves, true);
                 if (made) Directory.Delete(folder, true);
                 else File.Delete(live);
             }
