@@ -200,7 +200,7 @@ namespace BankPayment.Forms
 			AddField(this.txtBaseRate, "Base Rate*", 0, 2);
 			AddField(this.dateEffDate, "Effective Date", 0, 3);
 			AddField(this.lookUpOri, "Originator*", 1, 0);
-			AddField(this.lookUpCPA, "CPA Code", 1, 1);
+			AddField(this.lookUpCPA, "CPA Code*", 1, 1);
 			AddField(this.memLongDesc, "Long Description", 1, 2);
 			this.memLongDesc.Size = new System.Drawing.Size(160, 60);
 			this.txtShortDesc.Properties.MaxLength = 30;
@@ -210,6 +210,7 @@ namespace BankPayment.Forms
 			this.comBoxType.EditValueChanged += new System.EventHandler(this.field_EditValueChanged);
 			this.txtBaseRate.EditValueChanged += new System.EventHandler(this.field_EditValueChanged);
 			this.lookUpOri.EditValueChanged += new System.EventHandler(this.field_EditValueChanged);
+			this.lookUpCPA.EditValueChanged += new System.EventHandler(this.field_EditValueChanged);
 			// 
 			// grpTaxRate
 			// 
@@ -417,7 +418,7 @@ namespace BankPayment.Forms
 		private void CheckRequired()
 		{
 			butSave.Enabled = !readOnly && serRow != null && !"".Equals(txtShortDesc.Text.Trim())
-				&& comBoxType.SelectedIndex >= 0 && !"".Equals(txtBaseRate.Text.Trim()) && lookUpOri.EditValue != null;
+				&& comBoxType.SelectedIndex >= 0 && !"".Equals(txtBaseRate.Text.Trim()) && lookUpOri.EditValue != null && lookUpCPA.EditValue != null;
 		}
 
 		private void butSave_Click(object sender, System.EventArgs e)

@@ -135,12 +135,17 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A list of a data source's rows, showing DisplayMember and giving ValueMember.</summary>
+    /// <summary>
+    /// A list of a data source's rows, showing DisplayMember and giving ValueMember. The value is
+    /// kept apart from the list: binding a list changes neither, and an empty value or one not in
+    /// the list shows nothing.
+    /// </summary>
     public class LookUpEdit : ComboBox, IEdit
     {
         private EditBindings bindings;
         private readonly RepositoryItemLookUpEdit properties;
         private object value;
+        private bool selecting;
 
         public LookUpEdit() { DropDownStyle = ComboBoxStyle.DropDownList; properties = new RepositoryItemLookUpEdit(this); }
 
@@ -151,31 +156,43 @@ namespace DevExpress.XtraEditors
 
         public object EditValue
         {
-            get { return SelectedIndex >= 0 ? SelectedValue : (value is DBNull ? null : value); }
-            set { this.value = value; Select(); }
+            get { return value is DBNull ? null : value; }
+            set
+            {
+                if (Equals(this.value, value)) return;
+                this.value = value;
+                Select();
+                if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
+            }
         }
 
         internal void Bind()
         {
+            selecting = true;
+            Items.Clear();
             DisplayMember = properties.DisplayMember;
-            ValueMember = properties.ValueMember;
-            DataSource = properties.DataSource;
+            IEnumerable rows = properties.DataSource is DataTable ? ((DataTable)properties.DataSource).DefaultView : properties.DataSource as IEnumerable;
+            if (rows != null) foreach (object row in rows) Items.Add(row);
+            selecting = false;
             Select();
         }
 
+        private object ItemValue(int index) { return ((DataRowView)Items[index])[properties.ValueMember]; }
+
         private new void Select()
         {
-            if (DataSource == null || BindingContext == null) return;
-            try { SelectedValue = value ?? DBNull.Value; } catch (Exception) { }
-            if (value == null || value is DBNull) SelectedIndex = -1;
+            int index = -1;
+            for (int i = 0; i < Items.Count && index < 0; i++) if (Equals(ItemValue(i), value)) index = i;
+            selecting = true;
+            SelectedIndex = index;
+            selecting = false;
         }
-
-        protected override void OnBindingContextChanged(EventArgs e) { base.OnBindingContextChanged(e); Select(); }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            if (SelectedIndex >= 0) value = SelectedValue;
+            if (selecting || SelectedIndex < 0 || Equals(ItemValue(SelectedIndex), value)) return;
+            value = ItemValue(SelectedIndex);
             if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
         }
     }
@@ -240,12 +257,37 @@ namespace DevExpress.XtraEditors
             {
                 RadioButton b = new RadioButton();
                 b.Text = items[i].Description;
-                b.AutoSize = true;
-                b.Location = new Point(4 + i * Math.Max(60, Width / Math.Max(1, items.Count)), 2);
                 int index = i;
                 b.CheckedChanged += delegate { if (b.Checked) SelectedIndex = index; };
                 Controls.Add(b);
             }
+            PlaceItems();
+        }
+
+        /// <summary>The items side by side across the group, each as wide as its text, the room left shared between them.</summary>
+        private void PlaceItems()
+        {
+            int total = 0;
+            foreach (Control c in Controls) total += ItemWidth(c);
+            int gap = Math.Max(0, (Width - total) / Math.Max(1, Controls.Count));
+            int x = 2;
+            foreach (Control c in Controls)
+            {
+                c.SetBounds(x, 0, ItemWidth(c), Height);
+                x += c.Width + gap;
+            }
+        }
+
+        /// <summary>The round button and the item's text.</summary>
+        private static int ItemWidth(Control c)
+        {
+            return TextRenderer.MeasureText(c.Text, c.Font).Width + 20;
+        }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            PlaceItems();
         }
     }
 
@@ -264,7 +306,18 @@ namespace DevExpress.XtraEditors
         /// <summary>The button's picture from an image list; the art is missing, so none shows.</summary>
         public new int ImageIndex { get; set; }
         public new ImageList ImageList { get; set; }
-        public string ToolTip { get; set; }
+        private ToolTip tip;
+        /// <summary>Shown on hover.</summary>
+        public string ToolTip
+        {
+            get { return tip == null ? null : tip.GetToolTip(this); }
+            set
+            {
+                // Shown whether or not the form is active, as the suite's tips are.
+                if (tip == null) tip = new ToolTip { ShowAlways = true };
+                tip.SetToolTip(this, value);
+            }
+        }
         public BorderStyles ButtonStyle { get; set; }
         public StyleController StyleController { get; set; }
     }

@@ -18,6 +18,10 @@ namespace DevExpress.XtraGrid
     {
         public const int InvalidRowHandle = int.MinValue;
         internal readonly DataGridView Table = new DataGridView();
+        /// <summary>The group panel's strip above the column headers, shown while ShowGroupPanel is on.</summary>
+        internal readonly Label GroupPanel = new Label();
+        /// <summary>A banded view's band captions, each above its columns.</summary>
+        internal readonly Panel BandPanel = new Panel();
         private object dataSource;
         private string dataMember;
         private GridView mainView;
@@ -34,6 +38,16 @@ namespace DevExpress.XtraGrid
             Table.BackgroundColor = SystemColors.Window;
             Table.KeyPress += (s, e) => OnKeyPress(e);
             Controls.Add(Table);
+            GroupPanel.Dock = DockStyle.Top;
+            GroupPanel.Height = 24;
+            GroupPanel.BackColor = SystemColors.ControlDark;
+            GroupPanel.TextAlign = ContentAlignment.MiddleLeft;
+            BandPanel.Dock = DockStyle.Top;
+            BandPanel.Height = 20;
+            BandPanel.Visible = false;
+            Controls.Add(BandPanel);
+            Controls.Add(GroupPanel);
+            Table.BringToFront();
             Styles = new StyleCollection();
         }
 
@@ -169,7 +183,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
 
     public class OptionsBehavior { public bool Editable { get; set; } = true; }
-    public class OptionsView { public bool ShowGroupedColumns { get; set; } public bool ShowGroupPanel { get; set; } public bool ShowIndicator { get; set; } public bool ShowHorzLines { get; set; } public bool ShowVertLines { get; set; } }
+    public class OptionsView { public bool ShowGroupedColumns { get; set; } public bool ShowGroupPanel { get; set; } = true; public bool ShowIndicator { get; set; } public bool ShowHorzLines { get; set; } public bool ShowVertLines { get; set; } }
 
     public class ViewStyleNames : Hashtable
     {
@@ -273,7 +287,12 @@ namespace DevExpress.XtraGrid.Views.Grid
                 t.Columns.Add(col);
             }
             t.DataSource = view;
+            grid.GroupPanel.Visible = OptionsView.ShowGroupPanel;
+            grid.GroupPanel.Text = GroupPanelText;
+            ShowBands();
         }
+
+        internal virtual void ShowBands() { }
 
         /// <summary>Where a shown column stands: grouped columns first, then by VisibleIndex.</summary>
         internal virtual int OrderOf(GridColumn c)
@@ -443,6 +462,31 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class AdvBandedGridView : GridView
     {
         public ArrayList Bands { get; } = new ArrayList();
+        private bool followsWidths;
+
+        /// <summary>Each band's caption above its columns, as wide as they are together.</summary>
+        internal override void ShowBands()
+        {
+            Panel strip = GridControl.BandPanel;
+            DataGridView t = GridControl.Table;
+            if (!followsWidths) t.ColumnWidthChanged += delegate { ShowBands(); };
+            followsWidths = true;
+            strip.Controls.Clear();
+            strip.Visible = Bands.Count > 0;
+            int x = 0;
+            foreach (GridBand band in Bands)
+            {
+                int width = 0;
+                foreach (DataGridViewColumn col in t.Columns) if (band.Columns.Contains(col.Tag)) width += col.Width;
+                Label caption = new Label();
+                caption.Text = band.Caption;
+                caption.TextAlign = ContentAlignment.MiddleCenter;
+                caption.BorderStyle = BorderStyle.FixedSingle;
+                caption.SetBounds(x, 0, width, strip.Height);
+                strip.Controls.Add(caption);
+                x += width;
+            }
+        }
 
         internal override int OrderOf(GridColumn c)
         {

@@ -112,20 +112,25 @@ namespace BankPayment.Tests
                 string file = Path.Combine(Path.GetTempPath(), "bp-" + Guid.NewGuid().ToString("N") + ".txt");
                 string yy = first.ToString("yyyy").Substring(1);
 
-                groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 1");
+                groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 2");
                 Generate(form, file);
                 string[] records = Records(file, 4);
+                Assert.Equal("C000000003", records[2].Substring(0, 10));
+                Assert.Equal("Z000000004ORIG0000020001" + "00000000000000" + "00000000" + "00000000024000" + "00000012", records[3].Substring(0, 68));
+
+                // The box keeps the group whose file was saved, so its transmission report lists it.
+                string text = Ui.Preview(() => Ui.Click(form, "butPrint"));
+                Assert.Contains("Carol White", text);
+                Assert.DoesNotContain("Alice Brown", text);
+
+                File.Delete(file);
+                groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 1");
+                Generate(form, file);
+                records = Records(file, 4);
                 Assert.Equal("4500000011235" + yy + "001", records[1].Substring(24, 19));
                 Assert.Equal("4500000011235" + yy + "008", records[1].Substring(24 + 240, 19));
                 Assert.Equal("D000000003", records[2].Substring(0, 10));
                 Assert.Equal("Z000000004ORIG0000010001" + "00000000030000" + "00000006" + "00000000067410" + "00000006", records[3].Substring(0, 68));
-
-                File.Delete(file);
-                groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 2");
-                Generate(form, file);
-                records = Records(file, 4);
-                Assert.Equal("C000000003", records[2].Substring(0, 10));
-                Assert.Equal("Z000000004ORIG0000020001" + "00000000000000" + "00000000" + "00000000024000" + "00000012", records[3].Substring(0, 68));
 
                 File.Delete(file);
                 groups.EditValue = db.Sql("SELECT GroupID FROM ControlGroup WHERE ROriginator = 3");

@@ -15,6 +15,8 @@ namespace BankPayment.Tests
             Ui.Field<ComboBoxEdit>(form, "comBoxType").EditValue = type;
             Ui.Type(form, "txtBaseRate", rate);
             Ui.Field<LookUpEdit>(form, "lookUpOri").EditValue = originator;
+            Assert.False(Ui.Field<Control>(form, "butSave").Enabled);
+            Ui.Field<LookUpEdit>(form, "lookUpCPA").EditValue = "450";
             Ui.Click(form, "butSave");
         }
 
@@ -52,10 +54,14 @@ namespace BankPayment.Tests
                 Assert.Contains("Fees", text);
                 Assert.Contains("ORIG000002 - Second Bank", text);
 
+                // New after viewing Fees (the second originator's) shows empty look-up boxes.
+                Ui.Click(form, "butNew");
+                Assert.Equal("", Ui.Field<LookUpEdit>(form, "lookUpOri").Text + Ui.Field<LookUpEdit>(form, "lookUpCPA").Text);
                 // A refused duplicate folder leaves no row behind: a valid new one saves.
                 Assert.Equal("Duplicated folder names are not permitted in a company.", Ui.Run(() => AddFolder(form, "Fees", "Debit", "50", 2)).Messages[0]);
                 Assert.Empty(Ui.Run(() => AddFolder(form, "Dues", "Credit", "20", 1)).Messages);
                 Assert.Equal(3L, db.Sql("SELECT COUNT(*) FROM Service"));
+                Assert.Equal("1 450", db.Sql("SELECT PrimaryAccount || ' ' || CPATranCode FROM Service WHERE ShortDesc = 'Dues'"));
                 form.Close();
                 home.Close();
             }
