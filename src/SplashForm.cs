@@ -92,14 +92,14 @@ namespace BankPayment
 			this.lblNotReg.BackColor = System.Drawing.Color.Transparent;
 			this.lblNotReg.Location = new System.Drawing.Point(28, 334);
 			this.lblNotReg.Name = "lblNotReg";
-			this.lblNotReg.Size = new System.Drawing.Size(270, 12);
+			this.lblNotReg.Size = new System.Drawing.Size(270, 14);
 			this.lblNotReg.TabIndex = 0;
 			this.lblNotReg.Text = "Not registered.";
 			
 			this.lblVersion.BackColor = System.Drawing.Color.Transparent;
 			this.lblVersion.Location = new System.Drawing.Point(378, 354);
 			this.lblVersion.Name = "lblVersion";
-			this.lblVersion.Size = new System.Drawing.Size(122, 12);
+			this.lblVersion.Size = new System.Drawing.Size(122, 14);
 			this.lblVersion.TabIndex = 11;
 			this.lblVersion.Text = "lblVersion";
 			

@@ -143,9 +143,9 @@ namespace BankPayment.DetailForms
 			this.chkPerpetual.Properties.Caption = "Perpetual";
 			this.chkPerpetual.Size = new System.Drawing.Size(80, 20);
 			this.chkPerpetual.CheckedChanged += new System.EventHandler(this.chkPerpetual_CheckedChanged);
-			this.chkRateDriven.Location = new System.Drawing.Point(210, 20 + 3 * 26);
+			this.chkRateDriven.Location = new System.Drawing.Point(204, 20 + 3 * 26);
 			this.chkRateDriven.Properties.Caption = "Rate Driven";
-			this.chkRateDriven.Size = new System.Drawing.Size(86, 20);
+			this.chkRateDriven.Size = new System.Drawing.Size(94, 20);
 			this.chkRateDriven.CheckedChanged += new System.EventHandler(this.field_EditValueChanged);
 			this.groupBox3.Controls.Add(this.chkPerpetual);
 			this.groupBox3.Controls.Add(this.chkRateDriven);
@@ -189,7 +189,7 @@ namespace BankPayment.DetailForms
 			// ConDetForm
 			// 
 			this.CancelButton = this.butCancel;
-			this.ClientSize = new System.Drawing.Size(626, 334);
+			this.ClientSize = new System.Drawing.Size(626, 349);
 			this.ControlBox = false;
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.groupBox1, this.groupBox2, this.groupBox3, this.butSave, this.butDelete, this.butPrint,

@@ -107,7 +107,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label1.Location = new System.Drawing.Point(12, 204);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(92, 12);
+			this.label1.Size = new System.Drawing.Size(92, 14);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "Next Action Date";
 			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -172,7 +172,7 @@ namespace BankPayment.DetailForms
 			this.lblAmount.ForeColor = System.Drawing.SystemColors.Desktop;
 			this.lblAmount.Location = new System.Drawing.Point(108, 68);
 			this.lblAmount.Name = "lblAmount";
-			this.lblAmount.Size = new System.Drawing.Size(196, 12);
+			this.lblAmount.Size = new System.Drawing.Size(196, 14);
 			this.lblAmount.TabIndex = 107;
 			this.lblAmount.Text = "Amount";
 			this.lblAmount.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -181,7 +181,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label9.Location = new System.Drawing.Point(12, 68);
 			this.label9.Name = "label9";
-			this.label9.Size = new System.Drawing.Size(92, 12);
+			this.label9.Size = new System.Drawing.Size(92, 14);
 			this.label9.TabIndex = 106;
 			this.label9.Text = "Amount";
 			this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -192,7 +192,7 @@ namespace BankPayment.DetailForms
 			this.lblService.ForeColor = System.Drawing.SystemColors.Desktop;
 			this.lblService.Location = new System.Drawing.Point(108, 52);
 			this.lblService.Name = "lblService";
-			this.lblService.Size = new System.Drawing.Size(196, 12);
+			this.lblService.Size = new System.Drawing.Size(196, 14);
 			this.lblService.TabIndex = 105;
 			this.lblService.Text = "Service";
 			this.lblService.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -201,7 +201,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label8.Location = new System.Drawing.Point(12, 52);
 			this.label8.Name = "label8";
-			this.label8.Size = new System.Drawing.Size(92, 12);
+			this.label8.Size = new System.Drawing.Size(92, 14);
 			this.label8.TabIndex = 104;
 			this.label8.Text = "Folder";
 			this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -212,7 +212,7 @@ namespace BankPayment.DetailForms
 			this.lblRefNo.ForeColor = System.Drawing.SystemColors.Desktop;
 			this.lblRefNo.Location = new System.Drawing.Point(108, 36);
 			this.lblRefNo.Name = "lblRefNo";
-			this.lblRefNo.Size = new System.Drawing.Size(196, 12);
+			this.lblRefNo.Size = new System.Drawing.Size(196, 14);
 			this.lblRefNo.TabIndex = 103;
 			this.lblRefNo.Text = "Reference";
 			this.lblRefNo.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -223,7 +223,7 @@ namespace BankPayment.DetailForms
 			this.lblCusName.ForeColor = System.Drawing.SystemColors.Desktop;
 			this.lblCusName.Location = new System.Drawing.Point(108, 20);
 			this.lblCusName.Name = "lblCusName";
-			this.lblCusName.Size = new System.Drawing.Size(196, 12);
+			this.lblCusName.Size = new System.Drawing.Size(196, 14);
 			this.lblCusName.TabIndex = 102;
 			this.lblCusName.Text = "CustomerName";
 			this.lblCusName.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -232,7 +232,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label4.Location = new System.Drawing.Point(12, 36);
 			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(92, 12);
+			this.label4.Size = new System.Drawing.Size(92, 14);
 			this.label4.TabIndex = 101;
 			this.label4.Text = "Reference #";
 			this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -241,7 +241,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label5.Location = new System.Drawing.Point(12, 20);
 			this.label5.Name = "label5";
-			this.label5.Size = new System.Drawing.Size(92, 12);
+			this.label5.Size = new System.Drawing.Size(92, 14);
 			this.label5.TabIndex = 100;
 			this.label5.Text = "Customer Name";
 			this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -250,7 +250,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label3.Location = new System.Drawing.Point(12, 292);
 			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(88, 12);
+			this.label3.Size = new System.Drawing.Size(88, 14);
 			this.label3.TabIndex = 100;
 			this.label3.Text = "Resolution";
 			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -308,7 +308,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label2.Location = new System.Drawing.Point(12, 180);
 			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(92, 12);
+			this.label2.Size = new System.Drawing.Size(92, 14);
 			this.label2.TabIndex = 115;
 			this.label2.Text = "Handled";
 			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -353,7 +353,7 @@ namespace BankPayment.DetailForms
 			// ProcExcForm
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(338, 360);
+			this.ClientSize = new System.Drawing.Size(338, 372);
 			this.ControlBox = false;
 			this.Controls.Add(this.butPrint);
 			this.Controls.Add(this.butCancel);

@@ -182,7 +182,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label4.Location = new System.Drawing.Point(8, 40);
 			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(80, 12);
+			this.label4.Size = new System.Drawing.Size(80, 14);
 			this.label4.TabIndex = 59;
 			this.label4.Text = "City, Province";
 			this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -191,7 +191,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label3.Location = new System.Drawing.Point(8, 16);
 			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(84, 12);
+			this.label3.Size = new System.Drawing.Size(84, 14);
 			this.label3.TabIndex = 58;
 			this.label3.Text = "Unit, Street";
 			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -293,7 +293,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label2.Location = new System.Drawing.Point(8, 44);
 			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(80, 12);
+			this.label2.Size = new System.Drawing.Size(80, 14);
 			this.label2.TabIndex = 69;
 			this.label2.Text = "Long Name*";
 			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -302,7 +302,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label1.Location = new System.Drawing.Point(8, 18);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(80, 12);
+			this.label1.Size = new System.Drawing.Size(80, 14);
 			this.label1.TabIndex = 68;
 			this.label1.Text = "Short Name*";
 			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -373,7 +373,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.BackColor = System.Drawing.SystemColors.Control;
-			this.ClientSize = new System.Drawing.Size(346, 304);
+			this.ClientSize = new System.Drawing.Size(346, 317);
 			this.ControlBox = false;
 			this.Controls.Add(this.lblMandatory);
 			this.Controls.Add(this.butPrint);

@@ -139,7 +139,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label1.Location = new System.Drawing.Point(12, 56);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(80, 12);
+			this.label1.Size = new System.Drawing.Size(80, 14);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "User ID*";
 			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -148,7 +148,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label2.Location = new System.Drawing.Point(12, 80);
 			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(80, 12);
+			this.label2.Size = new System.Drawing.Size(80, 14);
 			this.label2.TabIndex = 1;
 			this.label2.Text = "First Name*";
 			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -157,7 +157,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label3.Location = new System.Drawing.Point(12, 104);
 			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(80, 12);
+			this.label3.Size = new System.Drawing.Size(80, 14);
 			this.label3.TabIndex = 2;
 			this.label3.Text = "Last Name*";
 			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -166,7 +166,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label4.Location = new System.Drawing.Point(12, 128);
 			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(80, 12);
+			this.label4.Size = new System.Drawing.Size(80, 14);
 			this.label4.TabIndex = 3;
 			this.label4.Text = "Middle Name";
 			this.label4.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -175,7 +175,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label5.Location = new System.Drawing.Point(12, 152);
 			this.label5.Name = "label5";
-			this.label5.Size = new System.Drawing.Size(80, 12);
+			this.label5.Size = new System.Drawing.Size(80, 14);
 			this.label5.TabIndex = 4;
 			this.label5.Text = "Phone Number";
 			this.label5.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -184,7 +184,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label6.Location = new System.Drawing.Point(12, 176);
 			this.label6.Name = "label6";
-			this.label6.Size = new System.Drawing.Size(80, 12);
+			this.label6.Size = new System.Drawing.Size(80, 14);
 			this.label6.TabIndex = 5;
 			this.label6.Text = "Email Address";
 			this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -193,7 +193,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label7.Location = new System.Drawing.Point(12, 200);
 			this.label7.Name = "label7";
-			this.label7.Size = new System.Drawing.Size(80, 12);
+			this.label7.Size = new System.Drawing.Size(80, 14);
 			this.label7.TabIndex = 6;
 			this.label7.Text = "Password*";
 			this.label7.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -202,7 +202,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label8.Location = new System.Drawing.Point(12, 224);
 			this.label8.Name = "label8";
-			this.label8.Size = new System.Drawing.Size(92, 12);
+			this.label8.Size = new System.Drawing.Size(92, 14);
 			this.label8.TabIndex = 16;
 			this.label8.Text = "Password Again*";
 			this.label8.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -407,7 +407,7 @@ namespace BankPayment.DetailForms
 			this.AcceptButton = this.butSave;
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.CancelButton = this.butCancel;
-			this.ClientSize = new System.Drawing.Size(430, 252);
+			this.ClientSize = new System.Drawing.Size(430, 268);
 			this.ControlBox = false;
 			this.Controls.Add(this.lblMandatory);
 			this.Controls.Add(this.butPrint);

@@ -101,7 +101,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label1.Location = new System.Drawing.Point(12, 56);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(80, 12);
+			this.label1.Size = new System.Drawing.Size(80, 14);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "Tax ID*";
 			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -110,7 +110,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label2.Location = new System.Drawing.Point(12, 80);
 			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(80, 12);
+			this.label2.Size = new System.Drawing.Size(80, 14);
 			this.label2.TabIndex = 1;
 			this.label2.Text = "Seq. Number*";
 			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -119,7 +119,7 @@ namespace BankPayment.DetailForms
 			// 
 			this.label6.Location = new System.Drawing.Point(12, 104);
 			this.label6.Name = "label6";
-			this.label6.Size = new System.Drawing.Size(80, 12);
+			this.label6.Size = new System.Drawing.Size(80, 14);
 			this.label6.TabIndex = 5;
 			this.label6.Text = "Tax Rate (%)*";
 			this.label6.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -246,7 +246,7 @@ namespace BankPayment.DetailForms
 			// TaxRateDetForm
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(346, 168);
+			this.ClientSize = new System.Drawing.Size(346, 186);
 			this.ControlBox = false;
 			this.Controls.Add(this.lblMandatory);
 			this.Controls.Add(this.lblExample);

@@ -76,7 +76,7 @@ namespace BankPayment.DetailForms {
 			// 
 			this.label1.Location = new System.Drawing.Point(12, 80);
 			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(72, 12);
+			this.label1.Size = new System.Drawing.Size(72, 14);
 			this.label1.TabIndex = 0;
 			this.label1.Text = "CPA Code*";
 			this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -122,7 +122,7 @@ namespace BankPayment.DetailForms {
 			// 
 			this.label2.Location = new System.Drawing.Point(12, 56);
 			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(72, 12);
+			this.label2.Size = new System.Drawing.Size(72, 14);
 			this.label2.TabIndex = 27;
 			this.label2.Text = "Seq #*";
 			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -192,7 +192,7 @@ namespace BankPayment.DetailForms {
 			// TranTypeDetForm
 			// 
 			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
-			this.ClientSize = new System.Drawing.Size(346, 184);
+			this.ClientSize = new System.Drawing.Size(346, 197);
 			this.ControlBox = false;
 			this.Controls.Add(this.lblMandatory);
 			this.Controls.Add(this.butPrint);

@@ -168,7 +168,7 @@ namespace BankPayment.Forms
 			// 
 			this.label11.Location = new System.Drawing.Point(14, 134);
 			this.label11.Name = "label11";
-			this.label11.Size = new System.Drawing.Size(76, 12);
+			this.label11.Size = new System.Drawing.Size(76, 14);
 			this.label11.TabIndex = 94;
 			this.label11.Text = "Originator ID";
 			this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -177,7 +177,7 @@ namespace BankPayment.Forms
 			// 
 			this.label3.Location = new System.Drawing.Point(14, 158);
 			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(76, 12);
+			this.label3.Size = new System.Drawing.Size(76, 14);
 			this.label3.TabIndex = 93;
 			this.label3.Text = "Data Center #";
 			this.label3.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -186,7 +186,7 @@ namespace BankPayment.Forms
 			// 
 			this.label14.Location = new System.Drawing.Point(262, 134);
 			this.label14.Name = "label14";
-			this.label14.Size = new System.Drawing.Size(80, 12);
+			this.label14.Size = new System.Drawing.Size(80, 14);
 			this.label14.TabIndex = 92;
 			this.label14.Text = "File Creation #";
 			this.label14.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
@@ -195,7 +195,7 @@ namespace BankPayment.Forms
 			// 
 			this.label10.Location = new System.Drawing.Point(262, 158);
 			this.label10.Name = "label10";
-			this.label10.Size = new System.Drawing.Size(80, 12);
+			this.label10.Size = new System.Drawing.Size(80, 14);
 			this.label10.TabIndex = 95;
 			this.label10.Text = "Creation Date";
 			this.label10.TextAlign = System.Drawing.ContentAlignment.MiddleRight;

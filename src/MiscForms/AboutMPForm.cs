@@ -123,7 +123,7 @@ namespace BankPayment.MiscForms {
             this.lblNotReg.BackColor = System.Drawing.Color.Transparent;
             this.lblNotReg.Location = new System.Drawing.Point(28, 332);
             this.lblNotReg.Name = "lblNotReg";
-            this.lblNotReg.Size = new System.Drawing.Size(260, 12);
+            this.lblNotReg.Size = new System.Drawing.Size(260, 14);
             this.lblNotReg.TabIndex = 15;
             this.lblNotReg.Text = "Not registered.";
             // 
@@ -152,7 +152,7 @@ namespace BankPayment.MiscForms {
             this.lblVersion.BackColor = System.Drawing.Color.Transparent;
             this.lblVersion.Location = new System.Drawing.Point(376, 352);
             this.lblVersion.Name = "lblVersion";
-            this.lblVersion.Size = new System.Drawing.Size(122, 12);
+            this.lblVersion.Size = new System.Drawing.Size(122, 14);
             this.lblVersion.TabIndex = 20;
             this.lblVersion.Text = "lblVersion";
             // 

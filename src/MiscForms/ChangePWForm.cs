@@ -111,7 +111,7 @@ namespace BankPayment.MiscForms
 			this.label2.Text = "New Password Again";
 			this.label2.TextAlign = ContentAlignment.MiddleLeft;
 			base.AutoScaleBaseSize = new Size(5, 13);
-			base.ClientSize = new Size(314, 150);
+			base.ClientSize = new Size(314, 164);
 			base.ControlBox = false;
 			base.Controls.Add(this.txtNewPW2);
 			base.Controls.Add(this.label2);
