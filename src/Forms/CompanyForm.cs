@@ -151,6 +151,7 @@ namespace BankPayment.Forms
 				this.colShortDesc, this.colServiceType, this.colBaseRate, this.colEffectiveDate});
 			this.gridViewSer.GridControl = this.gridSer;
 			this.gridViewSer.Name = "gridViewSer";
+			this.gridViewSer.OptionsView.ShowGroupPanel = false;
 			this.gridViewSer.OptionsBehavior.Editable = false;
 			this.gridViewSer.DoubleClick += new System.EventHandler(this.gridViewSer_DoubleClick);
 			this.colShortDesc.Caption = "Folder";
@@ -227,6 +228,7 @@ namespace BankPayment.Forms
 				this.colSeqNumber, this.colTaxID, this.colTaxRate, this.colCompound});
 			this.gridViewTaxRate.GridControl = this.gridTaxRate;
 			this.gridViewTaxRate.Name = "gridViewTaxRate";
+			this.gridViewTaxRate.OptionsView.ShowGroupPanel = false;
 			this.gridViewTaxRate.OptionsBehavior.Editable = false;
 			this.gridViewTaxRate.DoubleClick += new System.EventHandler(this.gridViewTaxRate_DoubleClick);
 			this.colSeqNumber.Caption = "Seq.";

@@ -105,6 +105,7 @@ namespace BankPayment.Forms
 				this.colItemNumber, this.colDueDate, this.colDescription, this.colPriority, this.colStatus});
 			this.gridViewTodo.GridControl = this.gridTodo;
 			this.gridViewTodo.Name = "gridViewTodo";
+			this.gridViewTodo.OptionsView.ShowGroupPanel = false;
 			this.gridViewTodo.DoubleClick += new System.EventHandler(this.gridViewTodo_DoubleClick);
 			this.colItemNumber.Caption = "Item #";
 			this.colItemNumber.FieldName = "ItemNumber";

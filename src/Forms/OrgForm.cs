@@ -191,6 +191,7 @@ namespace BankPayment.Forms
 				this.colOriginatorID, this.colBankName, this.colDataCenter, this.colFileNumber});
 			this.gridViewOri.GridControl = this.gridOri;
 			this.gridViewOri.Name = "gridViewOri";
+			this.gridViewOri.OptionsView.ShowGroupPanel = false;
 			this.gridViewOri.OptionsBehavior.Editable = false;
 			this.gridViewOri.DoubleClick += new System.EventHandler(this.gridViewOri_DoubleClick);
 			this.colOriginatorID.Caption = "Originator ID";
@@ -269,6 +270,7 @@ namespace BankPayment.Forms
 				this.colShortName2, this.colSiteName, this.colContactName, this.colPhoneNumber});
 			this.gridViewSite.GridControl = this.gridSite;
 			this.gridViewSite.Name = "gridViewSite";
+			this.gridViewSite.OptionsView.ShowGroupPanel = false;
 			this.gridViewSite.OptionsBehavior.Editable = false;
 			this.gridViewSite.DoubleClick += new System.EventHandler(this.gridViewSite_DoubleClick);
 			this.colShortName2.Caption = "Short Name";
@@ -314,6 +316,7 @@ namespace BankPayment.Forms
 				this.colSeqNumber, this.colTranCode, this.colTranDesc});
 			this.gridViewTranType.GridControl = this.gridTranType;
 			this.gridViewTranType.Name = "gridViewTranType";
+			this.gridViewTranType.OptionsView.ShowGroupPanel = false;
 			this.gridViewTranType.OptionsBehavior.Editable = false;
 			this.gridViewTranType.DoubleClick += new System.EventHandler(this.gridViewTranType_DoubleClick);
 			this.colSeqNumber.Caption = "Seq. Number";

@@ -105,6 +105,7 @@ namespace BankPayment.Forms
 			this.gridViewCli.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
 				this.colShortName, this.colShortDesc, this.colCustomerName, this.colCustomerNumber, this.colAmount, this.colFrequencyID});
 			this.gridViewCli.Name = "gridViewCli";
+			this.gridViewCli.OptionsView.ShowGroupPanel = false;
 			this.gridViewCli.OptionsBehavior.Editable = false;
 			this.gridViewCli.DoubleClick += new System.EventHandler(this.gridViewCli_DoubleClick);
 			this.gridCli.Location = new System.Drawing.Point(8, 40);

@@ -88,6 +88,7 @@ namespace BankPayment.Forms
 				this.colProcess, this.colApprove, this.colGenerate});
 			this.gridViewSysUser.GridControl = this.gridSysUser;
 			this.gridViewSysUser.Name = "gridViewSysUser";
+			this.gridViewSysUser.OptionsView.ShowGroupPanel = false;
 			this.gridViewSysUser.OptionsBehavior.Editable = false;
 			this.gridViewSysUser.DoubleClick += new System.EventHandler(this.gridViewSysUser_DoubleClick);
 			this.colUserID.Caption = "User ID";

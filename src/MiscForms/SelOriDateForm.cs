@@ -119,6 +119,7 @@ namespace BankPayment.MiscForms
 			this.gridViewForecast.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
 				this.colDate, this.colCreditVol, this.colCreditAmt, this.colDebitVol, this.colDebitAmt});
 			this.gridViewForecast.Name = "gridViewForecast";
+			this.gridViewForecast.OptionsView.ShowGroupPanel = false;
 			this.gridViewForecast.OptionsBehavior.Editable = false;
 			this.gridForecast.Location = new System.Drawing.Point(16, 76);
 			this.gridForecast.MainView = this.gridViewForecast;
