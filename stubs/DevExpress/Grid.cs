@@ -471,7 +471,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
             DataGridView t = GridControl.Table;
             if (!followsWidths) t.ColumnWidthChanged += delegate { ShowBands(); };
             followsWidths = true;
-            strip.Controls.Clear();
+            while (strip.Controls.Count > 0) strip.Controls[0].Dispose();
             strip.Visible = Bands.Count > 0;
             int x = 0;
             foreach (GridBand band in Bands)

@@ -1,7 +1,8 @@
 // Stand-in for System.Data.OleDb and the Jet engine behind it: the OleDb classes that BankPayment
 // uses, compiled into the program and handing on to Mono.Data.Sqlite. The database is the SQLite
 // file that the connection string's Data Source names. Only the Jet SQL that the program sends is
-// translated (CSTR, CDATE, TOP n, '+' beside a text literal); IIF is SQLite's own.
+// translated (CSTR, CDATE, TOP n, '+' beside a text literal); IIF is SQLite's own. Columns are
+// typed as Jet types them: integers as Int32, a numeric expression of mixed rows as Currency.
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
