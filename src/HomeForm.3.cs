@@ -516,6 +516,8 @@ namespace BankPayment{
 			}
 			gridViewPayment.MoveFirst();
 			oleDbCon.Close();
+			// The loaded rows stand for what is stored, so a later save updates them.
+			payDataSet.Tables["ProcessingWIP"].AcceptChanges();
          barProg.Properties.ShowTitle = false;
          barProg.Position = 0;
 		}
@@ -653,7 +655,7 @@ namespace BankPayment{
 
 			// Order matters here. UpdateLastDueDate reads ProcessingWIP, so it must run before
 			// DeleteWIP empties that table.
-			CreateProPay();
+			if (!CreateProPay()) return;
          
 			//approved process
 			Util.UpdateApproved(true, DateTime.Parse(lastDate2));

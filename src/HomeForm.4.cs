@@ -16,9 +16,10 @@ namespace BankPayment
 	{	
 		/// <summary>
 		/// Builds ProcessedPayment rows from the unapproved work-in-progress payments, one control
-		/// group per originator, and saves them through the adapter.
+		/// group per originator, and saves them through the adapter. False when that fails, after
+		/// saying why.
 		/// </summary>
-		private void CreateProPay()
+		private bool CreateProPay()
 		{
 			//use datareader to loop thru the data
 			string sql;
@@ -31,66 +32,79 @@ namespace BankPayment
 				+ "(Site S INNER JOIN (Service SER INNER JOIN (Contract C INNER JOIN ProcessingWIP WIP ON C.UniqueID = WIP.RContract) "
 				+ "ON SER.UniqueID = C.RService) ON S.UniqueID = SER.RSite) ON O.UniqueID = SER.PrimaryAccount "
 				+ "ORDER BY O.UniqueID ";
-			oleDbCon.Open();
-			OleDbCommand cmd = new OleDbCommand(sql, oleDbCon);
-			OleDbDataReader dReader = cmd.ExecuteReader();
-			// The first pass only counts rows to size the progress bar; the command is then run
-			// again for the real pass.
-			int i = 0; 
-			while(dReader.Read())
+			try
 			{
-				i++;
-			}
-			barProg.Properties.ShowTitle = true;
-			barProg.Properties.Maximum= i;
-			// With no rows the maximum is kept at 1 rather than 0.
-			if(i == 0) barProg.Properties.Maximum = 1;
-			barProg.Properties.Step = 1;
-			dReader.Close();
-			// The reader must be closed before the command is executed again on the same
-			// connection.
-			dReader = cmd.ExecuteReader();
-			long rOri = -1;
-			string controlGrpID = null;
+				oleDbCon.Open();
+				OleDbCommand cmd = new OleDbCommand(sql, oleDbCon);
+				OleDbDataReader dReader = cmd.ExecuteReader();
+				// The first pass only counts rows to size the progress bar; the command is then run
+				// again for the real pass.
+				int i = 0; 
+				while(dReader.Read())
+				{
+					i++;
+				}
+				barProg.Properties.ShowTitle = true;
+				barProg.Properties.Maximum= i;
+				// With no rows the maximum is kept at 1 rather than 0.
+				if(i == 0) barProg.Properties.Maximum = 1;
+				barProg.Properties.Step = 1;
+				dReader.Close();
+				// The reader must be closed before the command is executed again on the same
+				// connection.
+				dReader = cmd.ExecuteReader();
+				long rOri = -1;
+				string controlGrpID = null;
 			
-			while(dReader.Read())
-			{
-				DataRow row;
-				DateTime createDate;
-				// A new control group starts on the first row and whenever the originator changes.
-				// Its date comes from the AccountingDate of that originator's first row.
-				if(rOri == -1 || int.Parse(dReader["ROriginator"].ToString()) != rOri)
+				while(dReader.Read())
 				{
-					createDate = DateTime.Parse(dReader["AccountingDate"].ToString());
-					controlGrpID = Util.InsertCtrlGrp(int.Parse(dReader["ROriginator"].ToString()), createDate);
-				}
-				rOri = int.Parse(dReader["ROriginator"].ToString());
-				// Zero-amount payments get no row, but their originator still gets a control
-				// group. The bar advances only for saved rows, so it can stop short of the
-				// maximum.
-				if(decimal.Parse(dReader["ActualAmt"].ToString()) != 0)
-				{
-					//add record
-					row = proPayDataSet.Tables["ProcessedPayment"].NewRow();
-					row["RContract"] = dReader["RContract"];
-					row["RControlGrp"] = controlGrpID;
-					row["DueDate"] = dReader["DueDate"];
-					row["Amount"] = dReader["ActualAmt"];
-					row["TaxID1"] = dReader["TaxID1"];
-					row["TaxID2"] = dReader["TaxID2"];
-					row["TaxID3"] = dReader["TaxID3"];
-					row["TaxAmt1"] = dReader["TaxAmt1"];
-					row["TaxAmt2"] = dReader["TaxAmt2"];
-					row["TaxAmt3"] = dReader["TaxAmt3"];
-					// Marking the row Paid keeps it out of the next processing run.
-					row["PaidStatus"] = "Paid"; //will not be processed next time
-					proPayDataSet.Tables["ProcessedPayment"].Rows.Add(row);
+					DataRow row;
+					DateTime createDate;
+					// A new control group starts on the first row and whenever the originator changes.
+					// Its date comes from the AccountingDate of that originator's first row.
+					if(rOri == -1 || int.Parse(dReader["ROriginator"].ToString()) != rOri)
+					{
+						createDate = DateTime.Parse(dReader["AccountingDate"].ToString());
+						controlGrpID = Util.InsertCtrlGrp(int.Parse(dReader["ROriginator"].ToString()), createDate);
+					}
+					rOri = int.Parse(dReader["ROriginator"].ToString());
+					// Zero-amount payments get no row, but their originator still gets a control
+					// group. The bar advances only for saved rows, so it can stop short of the
+					// maximum.
+					if(decimal.Parse(dReader["ActualAmt"].ToString()) != 0)
+					{
+						//add record
+						row = proPayDataSet.Tables["ProcessedPayment"].NewRow();
+						row["RContract"] = dReader["RContract"];
+						row["RControlGrp"] = controlGrpID;
+						row["DueDate"] = dReader["DueDate"];
+						row["Amount"] = dReader["ActualAmt"];
+						row["TaxID1"] = dReader["TaxID1"];
+						row["TaxID2"] = dReader["TaxID2"];
+						row["TaxID3"] = dReader["TaxID3"];
+						row["TaxAmt1"] = dReader["TaxAmt1"];
+						row["TaxAmt2"] = dReader["TaxAmt2"];
+						row["TaxAmt3"] = dReader["TaxAmt3"];
+						// Marking the row Paid keeps it out of the next processing run.
+						row["PaidStatus"] = "Paid"; //will not be processed next time
+						proPayDataSet.Tables["ProcessedPayment"].Rows.Add(row);
 				
-					barProg.Increment(1);
-					barProg.Refresh();
+						barProg.Increment(1);
+						barProg.Refresh();
+					}
 				}
 			}
-			oleDbCon.Close();
+			catch(Exception e)
+			{
+				MessageBox.Show(e.ToString(),"MoneyPenny");
+				// The rows of this run are dropped, so approving again does not send them twice.
+				proPayDataSet.Clear();
+				return false;
+			}
+			finally
+			{
+				oleDbCon.Close();
+			}
 			OleDbCommandBuilder builder = null;
 			// Hides the title and rewinds the bar so it is blank for the next run.
 			barProg.Properties.ShowTitle = false;
@@ -105,6 +119,8 @@ namespace BankPayment
 			catch(Exception e)
 			{
 				MessageBox.Show(e.ToString(),"MoneyPenny");
+				proPayDataSet.Clear();
+				return false;
 			}
 			finally
 			{
@@ -112,6 +128,7 @@ namespace BankPayment
 			}
 			// Approval is disabled once the payments are written.
 			butApprove.Enabled = false;
+			return true;
 		}
 		private void navBarItmOrg_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
 		{
@@ -561,14 +578,12 @@ namespace BankPayment
 				{
 					try
 					{
-						// File.Copy without overwrite throws if the target exists, so the target
-						// is deleted first.
-						File.Delete(saveFileDialog.FileName.ToString());
-						File.Copy(Application.StartupPath + @"\database\MoneyPenny.mdb", saveFileDialog.FileName.ToString());
+						// Each source is read in full before its target is written over, so a
+						// failed read, or a target that is the source itself, loses nothing.
+						File.WriteAllBytes(saveFileDialog.FileName.ToString(), File.ReadAllBytes(Application.StartupPath + @"\database\MoneyPenny.mdb"));
 						// The workgroup file goes into the folder chosen for the database.
 						saveFileDialog.FileName = Path.Combine(Path.GetDirectoryName(saveFileDialog.FileName), "SYSTEM.MDW");
-						File.Delete(saveFileDialog.FileName.ToString());
-						File.Copy(Application.StartupPath + @"\database\SYSTEM.MDW", saveFileDialog.FileName.ToString());
+						File.WriteAllBytes(saveFileDialog.FileName.ToString(), File.ReadAllBytes(Application.StartupPath + @"\database\SYSTEM.MDW"));
 						MessageBox.Show("Database has been saved.", "MoneyPenny", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 					catch(Exception)
@@ -594,13 +609,12 @@ namespace BankPayment
 					try
 					{
 						// The live database is replaced in place. The running session keeps
-						// working on what it already opened, so a restart is needed.
-						File.Delete(Application.StartupPath + @"\database\MoneyPenny.mdb");
-						File.Copy(openFileDialog.FileName.ToString(), Application.StartupPath + @"\database\MoneyPenny.mdb");
+						// working on what it already opened, so a restart is needed. Each live
+						// file is written over only once its source has been read in full.
+						File.WriteAllBytes(Application.StartupPath + @"\database\MoneyPenny.mdb", File.ReadAllBytes(openFileDialog.FileName.ToString()));
 						// The workgroup file is taken from the folder of the chosen database.
 						openFileDialog.FileName = Path.Combine(Path.GetDirectoryName(openFileDialog.FileName), "SYSTEM.MDW");
-						File.Delete(Application.StartupPath + @"\database\SYSTEM.MDW");
-						File.Copy(openFileDialog.FileName.ToString(), Application.StartupPath + @"\database\SYSTEM.MDW");
+						File.WriteAllBytes(Application.StartupPath + @"\database\SYSTEM.MDW", File.ReadAllBytes(openFileDialog.FileName.ToString()));
 						MessageBox.Show("Database has been restored. Please exit the application first and \nthen re-log in if you would like to work with restored database.", "MoneyPenny", MessageBoxButtons.OK, MessageBoxIcon.Information);
 					}
 					catch(System.Exception)

@@ -306,20 +306,16 @@ namespace BankPayment
 			    
 				do
 				{
-					// Reads rows by a counter starting at zero while also moving the focused row;
-					// the loop ends once the focus reaches the last row, so the last row's name is
-					// never tested.
+					// Reads rows by a counter starting at zero while also moving the focused row,
+					// through the last row; a name match leaves the focus on the matching row.
 					dtr = gridViewCon.GetDataRow(count++);
 					customerName = dtr["CustomerName"].ToString().ToUpper();
 					if(customerName.StartsWith(charPressed))
 					{
-						// A name match moves the focus one row past the matching row before
-						// leaving the loop.
-						gridViewCon.MoveNext();
 						break;
 					}
 					gridViewCon.MoveNext();
-				} while (!gridViewCon.IsLastRow);
+				} while (count < gridViewCon.RowCount);
  
 			}
 		}
@@ -356,14 +352,10 @@ namespace BankPayment
 					customerName = dtr["CustomerName"].ToString().ToUpper();
 					if(customerName.StartsWith(charPressed))
 					{
-						// In this grid a match moves the focus two rows past the matching row, one
-						// more than the contract grid does.
-						gridViewPayment.MoveNext();
-						gridViewPayment.MoveNext();
 						break;
 					}
 					gridViewPayment.MoveNext();
-				} while (!gridViewPayment.IsLastRow);
+				} while (count < gridViewPayment.RowCount);
  
 			}
 		}
@@ -372,6 +364,7 @@ namespace BankPayment
 		{
 			AboutMPForm an = new AboutMPForm();
 			an.ShowDialog();
+			an.Dispose();
 		}
 		
         private void timerChkInt_Tick(object sender, EventArgs e)

@@ -45,6 +45,7 @@ namespace BankPayment.Classes
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString(), "CydeTia");
             }
             finally
             {
@@ -163,6 +164,10 @@ namespace BankPayment.Classes
             }
             catch (Exception ex)
             {
+                // Without the originator's ID and file number no control group is made; the
+                // caller is told.
+                conn.Close();
+                throw;
             }
 
             query = "INSERT INTO ControlGroup (ROriginator, GroupID, FileNumber, ProcessingDate, AccountingDate, FileStatus) VALUES (?, ?, ?, ?, ?, ?) ";

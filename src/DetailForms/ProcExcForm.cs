@@ -428,7 +428,7 @@ namespace BankPayment.DetailForms
 			{
 				lblAmount.Text += ".00";
 			}
-			else if (lblAmount.Text.IndexOf(".") ==1)
+			else if (lblAmount.Text.IndexOf(".") == lblAmount.Text.Length - 2)
 			{
 				lblAmount.Text += "0";
 			}
@@ -447,20 +447,18 @@ namespace BankPayment.DetailForms
 				OleDbDataReader read = com.ExecuteReader();
 				if (read.Read())
 				{
-					// Exception and Resolution are shown only when a HandleDate exists; otherwise
-					// all three fields are cleared.
+					// Exception and Resolution are shown whether or not a HandleDate exists; the
+					// date field is cleared when there is none.
 					if(read["HandleDate"] != System.DBNull.Value)
 					{
 						dateEffeDate.Text = read["HandleDate"].ToString().Substring(0, read["HandleDate"].ToString().IndexOf(" "));		
-						memDesc.Text = read["Exception"].ToString();
-						memRes.Text = read["Resolution"].ToString();				
 					}
 					else
 					{
                         dateEffeDate.Text = "";
-						memDesc.Text = "";								
-						memRes.Text = "";				
 					}					
+					memDesc.Text = read["Exception"].ToString();
+					memRes.Text = read["Resolution"].ToString();				
 				}				
 			}
 			catch(Exception ex)

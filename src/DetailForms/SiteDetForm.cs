@@ -495,8 +495,7 @@ namespace BankPayment.DetailForms
 			// Try to select the new site
 		
 			int rHandle = parentForm.gridViewSite.LocateByValue(0, parentForm.colShortName2, this.txtSName.Text);
-			parentForm.gridViewSite.MoveFirst();
-			parentForm.gridViewSite.MoveBy(rHandle);
+			parentForm.gridViewSite.FocusedRowHandle = rHandle;
 			this.Close();
 		}
 
@@ -510,8 +509,7 @@ namespace BankPayment.DetailForms
 			// Try to select the new site
 			
 			int rHandle = parentForm.gridViewSite.LocateByValue(0, parentForm.colShortName2, this.txtSName.Text);
-			parentForm.gridViewSite.MoveFirst();
-			parentForm.gridViewSite.MoveBy(rHandle);
+			parentForm.gridViewSite.FocusedRowHandle = rHandle;
 			dataRow = null;
 			dataRow = this.newRow();
 			// Bindings must be cleared first, because adding a second binding to the same

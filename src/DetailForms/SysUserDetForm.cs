@@ -470,8 +470,7 @@ namespace BankPayment.DetailForms
 			// to see if txtUserID.text existed in datagrid
 			int i = parentForm.gridViewSysUser.LocateByValue(0, parentForm.colUserID, txtUserID.Text);
 			// to move row
-			parentForm.gridViewSysUser.MoveFirst();
-			parentForm.gridViewSysUser.MoveBy(i);
+			parentForm.gridViewSysUser.FocusedRowHandle = i;
 		
 			this.Close();
 		}
@@ -587,8 +586,7 @@ namespace BankPayment.DetailForms
 			// to see if txtUserID.text existed in datagrid
 			int i = parentForm.gridViewSysUser.LocateByValue(0, parentForm.colUserID, txtUserID.Text);
 			// to move row
-			parentForm.gridViewSysUser.MoveFirst();
-			parentForm.gridViewSysUser.MoveBy(i);
+			parentForm.gridViewSysUser.FocusedRowHandle = i;
 
 			dataRow = null;
 			// new a empty row

@@ -405,8 +405,7 @@ namespace BankPayment.DetailForms
 			//Reposition on the grid
 			int selectedRow = parentForm.gridViewTaxRate.LocateByValue(0, parentForm.colTaxID, txtTaxID.Text);
 			// The focus moves to the row handle that was just located by tax ID.
-			parentForm.gridViewTaxRate.MoveFirst();
-			parentForm.gridViewTaxRate.MoveBy(selectedRow);
+			parentForm.gridViewTaxRate.FocusedRowHandle = selectedRow;
 
 			Close();
 		}
@@ -421,8 +420,7 @@ namespace BankPayment.DetailForms
 
 			//Reposition on the grid
 			int selectedRow = parentForm.gridViewTaxRate.LocateByValue(0, parentForm.colTaxID, txtTaxID.Text);
-			parentForm.gridViewTaxRate.MoveFirst();
-			parentForm.gridViewTaxRate.MoveBy(selectedRow);
+			parentForm.gridViewTaxRate.FocusedRowHandle = selectedRow;
 
 			dataRow = null;
 			dataRow = newRow();

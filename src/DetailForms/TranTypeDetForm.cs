@@ -117,6 +117,7 @@ namespace BankPayment.DetailForms {
 			this.txtSeqNo.Properties.MaxLength = 2;
 			this.txtSeqNo.Size = new System.Drawing.Size(200, 19);
 			this.txtSeqNo.TabIndex = 2;
+			this.txtSeqNo.EditValueChanged += new System.EventHandler(this.txtTranCode_EditValueChanged);
 			// 
 			// label2
 			// 
@@ -286,11 +287,10 @@ namespace BankPayment.DetailForms {
 			if (!saveRow())
 				return;
 
-			// Focus goes back to the first row and then moves by the located handle.
+			// Focus moves to the located row handle.
 			int rowHandle = parentForm.gridViewTranType.LocateByValue(0, parentForm.colTranCode, txtTranCode.Text);
 
-			parentForm.gridViewTranType.MoveFirst();
-			parentForm.gridViewTranType.MoveBy(rowHandle);
+			parentForm.gridViewTranType.FocusedRowHandle = rowHandle;
 
 			Close();
 		}
@@ -307,8 +307,7 @@ namespace BankPayment.DetailForms {
 
 			int rowHandle = parentForm.gridViewTranType.LocateByValue(0, parentForm.colTranCode, txtTranCode.Text);
 
-			parentForm.gridViewTranType.MoveFirst();
-			parentForm.gridViewTranType.MoveBy(rowHandle);
+			parentForm.gridViewTranType.FocusedRowHandle = rowHandle;
 
 			dataRow = null;
 			dataRow = newRow();

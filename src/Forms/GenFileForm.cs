@@ -441,218 +441,221 @@ namespace BankPayment.Forms
 
 			string sql = "SELECT PP.RContract, PP.Amount, PP.DueDate, C.CustomerNumber, C.CustomerName, C.BankID AS CusBankID, C.TransitID AS CusTransitID, C.CusAccNumber, SER.ShortDesc AS ServiceDesc, SER.ServiceType, SER.CPATranCode, S.ShortName AS SiteShortName, S.SiteName, O.UniqueID AS ROriginator, O.OriginatorID FROM Originator O INNER JOIN (Site S INNER JOIN (Service SER INNER JOIN (Contract C INNER JOIN ProcessedPayment PP ON C.UniqueID = PP.RContract) ON SER.UniqueID = C.RService) ON S.UniqueID = SER.RSite) ON O.UniqueID = SER.PrimaryAccount WHERE RControlGrp = ? ORDER BY SER.ServiceType ";
 
-			oleDbCon.Open();
-
-			OleDbCommand cmd2 = new OleDbCommand(sql, oleDbCon);
-			cmd2.Parameters.Add("@RControlGrp", OleDbType.VarChar, 20).Value = this.selRGrp;
-
-			// This first pass only counts rows to size the progress bar; the query runs again
-			// below to build the records.
-			OleDbDataReader dr2 = cmd2.ExecuteReader();
-			int numOfRec = 0;
-			while (dr2.Read()) {
-				numOfRec++;
-			}
-
-			barProg.Visible = true;
-			barProg.Properties.ShowTitle = true;
-			barProg.Properties.Maximum = numOfRec;
-			// Keeps a non-zero range when the group has no rows.
-			if (numOfRec == 0) {
-				barProg.Properties.Maximum = 1;
-			}
-			barProg.Properties.Step = 1;
-			this.Refresh();
-
-			dr2.Close();
-			dr2 = cmd2.ExecuteReader();
-			
 			int cnt = 1;
-			string serviceType = null;
+			try {
+				oleDbCon.Open();
 
-			totalDebit = 0;
-			totalCredit = 0;
-			numOfDebit = 0;
-			numOfCredit = 0;
+				OleDbCommand cmd2 = new OleDbCommand(sql, oleDbCon);
+				cmd2.Parameters.Add("@RControlGrp", OleDbType.VarChar, 20).Value = this.selRGrp;
 
-			GregorianCalendar gc = new GregorianCalendar();
-			// The date is the last three digits of the year, then the day of the year padded to
-			// three. For example, 14 February 2024 gives "024" + "045" = "024045". The text is
-			// parsed with the current culture.
-			string yearStr = gc.GetYear(DateTime.Parse(dateCreDate.Text)).ToString().Substring(1, 3);
-			string dayStr = gc.GetDayOfYear(DateTime.Parse(dateCreDate.Text)).ToString();
-			if (dayStr.Length == 1) {
-				dayStr = "00" + dayStr;
-			} else if (dayStr.Length == 2) {
-				dayStr = "0" + dayStr;
-			}
+				// This first pass only counts rows to size the progress bar; the query runs again
+				// below to build the records.
+				OleDbDataReader dr2 = cmd2.ExecuteReader();
+				int numOfRec = 0;
+				while (dr2.Read()) {
+					numOfRec++;
+				}
 
-			aRecord = null;
-			zRecord = null;
-			cRecord = "";
-			dRecord = "";
+				barProg.Visible = true;
+				barProg.Properties.ShowTitle = true;
+				barProg.Properties.Maximum = numOfRec;
+				// Keeps a non-zero range when the group has no rows.
+				if (numOfRec == 0) {
+					barProg.Properties.Maximum = 1;
+				}
+				barProg.Properties.Step = 1;
+				this.Refresh();
 
-			// The header's fixed parts add to 1 + 9 + 10 + 4 + 6 + 5 + 20 + 1190 + 216 = 1461
-			// characters, so it is 1464 long when CurrencyCode has three characters. It gets no
-			// line break of its own.
-			aRecord = "A" + rightJust(cnt.ToString(), 9, '0');
-			aRecord += leftJust(txtOrgID.Text, 10, ' ');
-			aRecord += rightJust(txtFileNo.Text, 4, '0');
-			aRecord += yearStr + dayStr;
-			aRecord += rightJust(txtDataCen.Text, 5, '0');
-			aRecord += leftJust("", 20, ' ');
-			aRecord += currencyCode;
-			aRecord += leftJust("", 1190, ' ');
+				dr2.Close();
+				dr2 = cmd2.ExecuteReader();
+			
+				string serviceType = null;
+
+				totalDebit = 0;
+				totalCredit = 0;
+				numOfDebit = 0;
+				numOfCredit = 0;
+
+				GregorianCalendar gc = new GregorianCalendar();
+				// The date is the last three digits of the year, then the day of the year padded to
+				// three. For example, 14 February 2024 gives "024" + "045" = "024045". The text is
+				// parsed with the current culture.
+				string yearStr = gc.GetYear(DateTime.Parse(dateCreDate.Text)).ToString().Substring(1, 3);
+				string dayStr = gc.GetDayOfYear(DateTime.Parse(dateCreDate.Text)).ToString();
+				if (dayStr.Length == 1) {
+					dayStr = "00" + dayStr;
+				} else if (dayStr.Length == 2) {
+					dayStr = "0" + dayStr;
+				}
+
+				aRecord = null;
+				zRecord = null;
+				cRecord = "";
+				dRecord = "";
+
+				// The header's fixed parts add to 1 + 9 + 10 + 4 + 6 + 5 + 20 + 1190 + 216 = 1461
+				// characters, so it is 1464 long when CurrencyCode has three characters. It gets no
+				// line break of its own.
+				aRecord = "A" + rightJust(cnt.ToString(), 9, '0');
+				aRecord += leftJust(txtOrgID.Text, 10, ' ');
+				aRecord += rightJust(txtFileNo.Text, 4, '0');
+				aRecord += yearStr + dayStr;
+				aRecord += rightJust(txtDataCen.Text, 5, '0');
+				aRecord += leftJust("", 20, ' ');
+				aRecord += currencyCode;
+				aRecord += leftJust("", 1190, ' ');
 
 			
 			
-			// This tail is 4 + 2 + 1 + 12 + 189 = 208 characters plus RBankID and RTransitID. It
-			// matches the 216-character pad only when those two together have 8 characters.
-			if (outputFormat.ToUpper().Equals("CIBC1464")) {
-				aRecord += "0001";
-				aRecord += "01";
-				aRecord += "0";
-				aRecord += retBankID;
-				aRecord += retTransitID;
-				aRecord += leftJust(retAccNumber, 12, ' ');
-				aRecord += leftJust("", 189, ' ');
-			} else {
-				aRecord += leftJust("", 216, ' ');
-			}	
-
-			while (dr2.Read()) {
-				serviceType = dr2["ServiceType"].ToString();
-				// Only the exact text "Credit" makes a credit; every other ServiceType, including
-				// empty, is written as a debit.
-				if ("Credit".Equals(serviceType)) {
-					numOfCredit++;
-
-					// A C record holds six transactions, so a new record starts at the 1st, 7th,
-					// 13th credit and so on. The optional CR/LF written first ends the previous
-					// record, which is the header on the first pass.
-					if (numOfCredit % 6 == 1) {
-						if (CRChecked) {
-							cRecord = cRecord + Convert.ToString ((char)13);
-						} 
-
-						if (LFChecked) {
-							cRecord = cRecord + Convert.ToString ((char)10);
-						}
-
-						cnt++;
-						cRecord += "C";
-						cRecord += rightJust(cnt.ToString(), 9, '0');
-						cRecord += leftJust(txtOrgID.Text, 10, ' ');
-						cRecord += rightJust(txtFileNo.Text, 4, '0');
-					}
-
-					// One segment is CPATranCode plus 237 fixed characters. That makes 240 when
-					// the code has three characters, matching the blank filler segments. With the
-					// 24-character prefix, a full record is 24 + 6 * 240 = 1464 characters.
-					cRecord += dr2["CPATranCode"].ToString();
-					// Amount is turned into whole cents. For example, 12.50 * 100 is 1250.00, and
-					// rounding to zero places drops the scale, so ToString gives "1250" with no
-					// decimal point. decimal.Round rounds halves to even, so 12.345 gives 1234.
-					// The result must fit in 10 digits or rightJust throws.
-					decimal amountFromDB = decimal.Parse(dr2["Amount"].ToString()) * 100;
-					amountFromDB = decimal.Round(amountFromDB, 0);
-					totalCredit += amountFromDB;						
-					string amount = amountFromDB.ToString();
-					cRecord += rightJust(amount, 10, '0');
-				
-
-					yearStr = gc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
-					dayStr = gc.GetDayOfYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString();
-					if (dayStr.Length == 1) {
-						dayStr = "00" + dayStr;
-					} else if (dayStr.Length == 2) {
-						dayStr = "0" + dayStr;
-					}
-
-					cRecord = cRecord + yearStr + dayStr;
-
-					// Customer routing is "0" + bank ID + transit ID, left-padded with zeros to 9.
-					cRecord += rightJust("0" + dr2["CusBankID"].ToString() + dr2["CusTransitID"].ToString(), 9, '0');
-					cRecord += leftJust(dr2["CusAccNumber"].ToString(), 12, ' ');
-					cRecord += leftJust("", 22, '0');		
-					cRecord += leftJust("", 3, '0');
-					cRecord += leftJust(dr2["SiteShortName"].ToString(), 15, ' ');		
-					cRecord += leftJust(dr2["CustomerName"].ToString(), 30, ' ');
-					cRecord += leftJust(dr2["SiteName"].ToString(), 30, ' ');
-					cRecord += leftJust(txtOrgID.Text, 10, ' ');
-					cRecord += leftJust(dr2["CustomerNumber"].ToString(), 19, ' ');
-					cRecord += rightJust("0" + retBankID + retTransitID, 9, '0');
-					cRecord += leftJust(retAccNumber, 12, ' ');
-					cRecord += leftJust("", 15, ' ');
-					cRecord += leftJust("", 22, ' ');
-					if (outputFormat.ToUpper().Equals("CIBC1464")) {
-						cRecord += "01";
-					} else {
-						cRecord += leftJust("", 2, ' ');
-					}					
-					cRecord += leftJust("", 11, '0');
+				// This tail is 4 + 2 + 1 + 12 + 189 = 208 characters plus RBankID and RTransitID. It
+				// matches the 216-character pad only when those two together have 8 characters.
+				if (outputFormat.ToUpper().Equals("CIBC1464")) {
+					aRecord += "0001";
+					aRecord += "01";
+					aRecord += "0";
+					aRecord += retBankID;
+					aRecord += retTransitID;
+					aRecord += leftJust(retAccNumber, 12, ' ');
+					aRecord += leftJust("", 189, ' ');
 				} else {
-					numOfDebit++;
+					aRecord += leftJust("", 216, ' ');
+				}	
 
-					if (numOfDebit % 6 == 1) {					
-						if (CRChecked) {
-							dRecord = dRecord + Convert.ToString ((char)13);
-						} 
+				while (dr2.Read()) {
+					serviceType = dr2["ServiceType"].ToString();
+					// Only the exact text "Credit" makes a credit; every other ServiceType, including
+					// empty, is written as a debit.
+					if ("Credit".Equals(serviceType)) {
+						numOfCredit++;
 
-						if (LFChecked) {
-							dRecord = dRecord + Convert.ToString ((char)10);
+						// A C record holds six transactions, so a new record starts at the 1st, 7th,
+						// 13th credit and so on. The optional CR/LF written first ends the previous
+						// record, which is the header on the first pass.
+						if (numOfCredit % 6 == 1) {
+							if (CRChecked) {
+								cRecord = cRecord + Convert.ToString ((char)13);
+							} 
+
+							if (LFChecked) {
+								cRecord = cRecord + Convert.ToString ((char)10);
+							}
+
+							cnt++;
+							cRecord += "C";
+							cRecord += rightJust(cnt.ToString(), 9, '0');
+							cRecord += leftJust(txtOrgID.Text, 10, ' ');
+							cRecord += rightJust(txtFileNo.Text, 4, '0');
 						}
 
-						cnt++;						
-						dRecord += "D";
-						dRecord += rightJust(cnt.ToString(), 9, '0');
-						dRecord += leftJust(txtOrgID.Text, 10, ' ');
-						dRecord += rightJust(txtFileNo.Text, 4, '0');
-					} 
-
-					dRecord += dr2["CPATranCode"].ToString();
-					decimal amountFromDB = decimal.Parse(dr2["Amount"].ToString()) * 100;
-					amountFromDB = decimal.Round(amountFromDB, 0);
-					totalDebit += amountFromDB;						
-					string amount = amountFromDB.ToString();
-					dRecord += rightJust(amount, 10, '0');
+						// One segment is CPATranCode plus 237 fixed characters. That makes 240 when
+						// the code has three characters, matching the blank filler segments. With the
+						// 24-character prefix, a full record is 24 + 6 * 240 = 1464 characters.
+						cRecord += dr2["CPATranCode"].ToString();
+						// Amount is turned into whole cents. For example, 12.50 * 100 is 1250.00, and
+						// rounding to zero places drops the scale, so ToString gives "1250" with no
+						// decimal point. decimal.Round rounds halves to even, so 12.345 gives 1234.
+						// The result must fit in 10 digits or rightJust throws.
+						decimal amountFromDB = decimal.Parse(dr2["Amount"].ToString()) * 100;
+						amountFromDB = decimal.Round(amountFromDB, 0);
+						totalCredit += amountFromDB;						
+						string amount = amountFromDB.ToString();
+						cRecord += rightJust(amount, 10, '0');
 				
-					yearStr = gc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
-					dayStr = gc.GetDayOfYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString();
-					if (dayStr.Length == 1) {
-						dayStr = "00" + dayStr;
-					} else if (dayStr.Length == 2) {
-						dayStr = "0" + dayStr;
-					}
 
-					dRecord = dRecord + yearStr + dayStr;
+						yearStr = gc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
+						dayStr = gc.GetDayOfYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString();
+						if (dayStr.Length == 1) {
+							dayStr = "00" + dayStr;
+						} else if (dayStr.Length == 2) {
+							dayStr = "0" + dayStr;
+						}
 
-					dRecord += rightJust("0" + dr2["CusBankID"].ToString() + dr2["CusTransitID"].ToString(), 9, '0');
-					dRecord += leftJust(dr2["CusAccNumber"].ToString(), 12, ' ');
+						cRecord = cRecord + yearStr + dayStr;
 
-					dRecord += leftJust("", 22, '0');		
-					dRecord += leftJust("", 3, '0');
-					dRecord += leftJust(dr2["SiteShortName"].ToString(), 15, ' ');		
-					dRecord += leftJust(dr2["CustomerName"].ToString(), 30, ' ');
-					dRecord += leftJust(dr2["SiteName"].ToString(), 30, ' ');
-					dRecord += leftJust(txtOrgID.Text, 10, ' ');
-					dRecord += leftJust(dr2["CustomerNumber"].ToString(), 19, ' ');					
-					dRecord += rightJust("0" + retBankID + retTransitID, 9, '0');
-					dRecord += leftJust(retAccNumber, 12, ' ');
-					dRecord += leftJust("", 15, ' ');
-					dRecord += leftJust("", 22, ' ');
-					if (outputFormat.ToUpper().Equals("CIBC1464")) {
-						dRecord += "01";
+						// Customer routing is "0" + bank ID + transit ID, left-padded with zeros to 9.
+						cRecord += rightJust("0" + dr2["CusBankID"].ToString() + dr2["CusTransitID"].ToString(), 9, '0');
+						cRecord += leftJust(dr2["CusAccNumber"].ToString(), 12, ' ');
+						cRecord += leftJust("", 22, '0');		
+						cRecord += leftJust("", 3, '0');
+						cRecord += leftJust(dr2["SiteShortName"].ToString(), 15, ' ');		
+						cRecord += leftJust(dr2["CustomerName"].ToString(), 30, ' ');
+						cRecord += leftJust(dr2["SiteName"].ToString(), 30, ' ');
+						cRecord += leftJust(txtOrgID.Text, 10, ' ');
+						cRecord += leftJust(dr2["CustomerNumber"].ToString(), 19, ' ');
+						cRecord += rightJust("0" + retBankID + retTransitID, 9, '0');
+						cRecord += leftJust(retAccNumber, 12, ' ');
+						cRecord += leftJust("", 15, ' ');
+						cRecord += leftJust("", 22, ' ');
+						if (outputFormat.ToUpper().Equals("CIBC1464")) {
+							cRecord += "01";
+						} else {
+							cRecord += leftJust("", 2, ' ');
+						}					
+						cRecord += leftJust("", 11, '0');
 					} else {
-						dRecord += leftJust("", 2, ' ');
-					}					
-					dRecord += leftJust("", 11, '0');					
-				} 
-				barProg.Increment(1);
-				barProg.Refresh();
+						numOfDebit++;
+
+						if (numOfDebit % 6 == 1) {					
+							if (CRChecked) {
+								dRecord = dRecord + Convert.ToString ((char)13);
+							} 
+
+							if (LFChecked) {
+								dRecord = dRecord + Convert.ToString ((char)10);
+							}
+
+							cnt++;						
+							dRecord += "D";
+							dRecord += rightJust(cnt.ToString(), 9, '0');
+							dRecord += leftJust(txtOrgID.Text, 10, ' ');
+							dRecord += rightJust(txtFileNo.Text, 4, '0');
+						} 
+
+						dRecord += dr2["CPATranCode"].ToString();
+						decimal amountFromDB = decimal.Parse(dr2["Amount"].ToString()) * 100;
+						amountFromDB = decimal.Round(amountFromDB, 0);
+						totalDebit += amountFromDB;						
+						string amount = amountFromDB.ToString();
+						dRecord += rightJust(amount, 10, '0');
+				
+						yearStr = gc.GetYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString().Substring(1, 3);
+						dayStr = gc.GetDayOfYear(DateTime.Parse(dr2["DueDate"].ToString())).ToString();
+						if (dayStr.Length == 1) {
+							dayStr = "00" + dayStr;
+						} else if (dayStr.Length == 2) {
+							dayStr = "0" + dayStr;
+						}
+
+						dRecord = dRecord + yearStr + dayStr;
+
+						dRecord += rightJust("0" + dr2["CusBankID"].ToString() + dr2["CusTransitID"].ToString(), 9, '0');
+						dRecord += leftJust(dr2["CusAccNumber"].ToString(), 12, ' ');
+
+						dRecord += leftJust("", 22, '0');		
+						dRecord += leftJust("", 3, '0');
+						dRecord += leftJust(dr2["SiteShortName"].ToString(), 15, ' ');		
+						dRecord += leftJust(dr2["CustomerName"].ToString(), 30, ' ');
+						dRecord += leftJust(dr2["SiteName"].ToString(), 30, ' ');
+						dRecord += leftJust(txtOrgID.Text, 10, ' ');
+						dRecord += leftJust(dr2["CustomerNumber"].ToString(), 19, ' ');					
+						dRecord += rightJust("0" + retBankID + retTransitID, 9, '0');
+						dRecord += leftJust(retAccNumber, 12, ' ');
+						dRecord += leftJust("", 15, ' ');
+						dRecord += leftJust("", 22, ' ');
+						if (outputFormat.ToUpper().Equals("CIBC1464")) {
+							dRecord += "01";
+						} else {
+							dRecord += leftJust("", 2, ' ');
+						}					
+						dRecord += leftJust("", 11, '0');					
+					} 
+					barProg.Increment(1);
+					barProg.Refresh();
+				}
+			} finally {
+				oleDbCon.Close();
 			}
 
-			oleDbCon.Close();
 			barProg.Properties.ShowTitle = false;
 			barProg.Position = 0;
 			barProg.Visible = false;
@@ -841,8 +844,9 @@ namespace BankPayment.Forms
 		}
 
 		private void CheckRequired() {
-			// Generate stays disabled while any value that goes into every record is empty.
-			if ("".Equals(dateCreDate.Text) || "".Equals(txtOrgID.Text) || "".Equals(txtDataCen.Text) || "".Equals(txtFileNo.Text)) {						
+			// Generate stays disabled while no group is chosen or any value that goes into every
+			// record is empty.
+			if (this.selRGrp == null || "".Equals(this.selRGrp) || "".Equals(dateCreDate.Text) || "".Equals(txtOrgID.Text) || "".Equals(txtDataCen.Text) || "".Equals(txtFileNo.Text)) {						
 				this.butGenerate.Enabled = false;
 				return;
 			}

@@ -394,8 +394,9 @@ namespace BankPayment.MiscForms
 			}
 			catch (Exception ex)
 			{
-				// Handle exception.
+				// Handle exception: no template is written.
 				MessageBox.Show(ex.ToString() ,"CydeTia");
+				return;
 			}
 			finally
 			{

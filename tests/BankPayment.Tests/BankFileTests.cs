@@ -26,6 +26,12 @@ namespace BankPayment.Tests
 
                 GenFileForm form = new GenFileForm();
                 form.Show();
+                // The four fields filled by hand, with no group chosen, do not make a file.
+                Ui.Type(form, "txtOrgID", "ORIG000001");
+                Ui.Type(form, "txtFileNo", "0001");
+                Ui.Type(form, "txtDataCen", "00100");
+                Ui.Type(form, "dateCreDate", today.ToString("d", System.Globalization.CultureInfo.InvariantCulture));
+                Assert.False(Ui.Field<Control>(form, "butGenerate").Enabled);
                 Ui.Field<LookUpEdit>(form, "lupCtrlGrp").EditValue = group;
                 Assert.True(Ui.Field<Control>(form, "butGenerate").Enabled);
                 Ui.Type(form, "txtDataCen", "");

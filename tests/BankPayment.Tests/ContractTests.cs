@@ -54,6 +54,12 @@ namespace BankPayment.Tests
                 Assert.Equal(112.35m, alice["Amount"]);
                 Assert.Equal("Fixed Day of Month", alice["FrequencyID"]);
                 Assert.Equal("Weekly", db.Sql("SELECT FrequencyID FROM PaymentFreq WHERE UniqueID = (SELECT RPaymentFreq FROM Contract WHERE CustomerNumber = 'C002')"));
+                // A letter typed in the list goes to the first customer whose name starts with it.
+                foreach (char c in "ab")
+                {
+                    Ui.Call(home.gridContract, "OnKeyPress", new KeyPressEventArgs(c));
+                    Assert.StartsWith(c.ToString().ToUpper(), (string)home.gridViewCon.GetDataRow(home.gridViewCon.FocusedRowHandle)["CustomerName"]);
+                }
 
                 home.gridViewCon.FocusedRowHandle = home.gridViewCon.LocateByValue(0, home.colCusNumber, "C001");
                 string text = null;

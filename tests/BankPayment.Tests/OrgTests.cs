@@ -112,13 +112,18 @@ namespace BankPayment.Tests
                 OrgForm form = new OrgForm(home.permissions, home);
                 form.Show();
                 Ui.Field<TabControl>(form, "tabOrg").SelectedIndex = 2;
+                bool saveWithoutSeqNo = true;
                 Ui.Run(() => Ui.Click(form, "butNewTran"), f =>
                 {
                     Ui.Type(f, "txtSeqNo", "1");
                     Ui.Type(f, "txtTranCode", "450");
                     Ui.Type(f, "memDesc", "Insurance");
+                    Ui.Type(f, "txtSeqNo", "");
+                    saveWithoutSeqNo = Ui.Field<Control>(f, "butSave").Enabled;
+                    Ui.Type(f, "txtSeqNo", "1");
                     Ui.Click(f, "butSave");
                 });
+                Assert.False(saveWithoutSeqNo);
                 Assert.Equal("Insurance", db.Sql("SELECT Description FROM CPATranCode WHERE TranCode = '450'"));
                 string text = Ui.Preview(() => Ui.Click(form, "butPrintTran"));
                 Assert.Contains("1  450  Insurance", text);

@@ -70,6 +70,8 @@ namespace BankPayment.Tests
                 Assert.Equal(6, bob.Length);
                 Assert.Equal(today.AddDays(35), bob[5]["DueDate"]);
                 Assert.Equal(50m, bob[0]["ActualAmt"]);
+                Ui.Call(home.gridPayment, "OnKeyPress", new KeyPressEventArgs('a'));
+                Assert.Equal(0, home.gridViewPayment.FocusedRowHandle);
 
                 string csv = Path.GetTempFileName();
                 File.WriteAllText(csv, "ACME,Rent,\"Brown, Alice\",C001,120.00\r\nACME,Rent,Nobody,X999,1\r\n");
@@ -98,6 +100,14 @@ namespace BankPayment.Tests
                 Assert.Equal(45m, Rows(home, "D001")[0]["ActualAmt"]);
                 Assert.Equal(true, Rows(home, "D001")[0]["Processed"]);
                 Assert.Equal("Partial payment", db.Sql("SELECT Exception FROM Contract WHERE CustomerNumber = 'D001'"));
+                // With no next action date the note is still shown when the exception is opened again.
+                string note = null;
+                Ui.Run(() => Ui.Click(home, "butException2"), f =>
+                {
+                    note = Ui.Field<Control>(f, "memDesc").Text;
+                    Ui.Click(f, "butCancel");
+                });
+                Assert.Equal("Partial payment", note);
 
                 Ui ui = Ui.Run(() => Ui.Click(home, "butSave"));
                 Assert.Equal("Payment data has been saved.", ui.Messages[1]);

@@ -43,6 +43,17 @@ namespace BankPayment.Tests
                         f => Ui.SaveAs(Ui.Field<OpenFileDialog>(home, "openFileDialog"), backup));
                     Assert.StartsWith("Database has been restored.", ui.Messages[1]);
                     Assert.True(File.Exists(Path.Combine(folder, "SYSTEM.MDW")));
+
+                    // Restoring the live file onto itself, or from a folder with no workgroup
+                    // file, loses neither live file.
+                    ui = Ui.Run(() => Ui.Call(home, "barRestore_ItemClick", null, null),
+                        f => Ui.SaveAs(Ui.Field<OpenFileDialog>(home, "openFileDialog"), live));
+                    Assert.StartsWith("Database has been restored.", ui.Messages[1]);
+                    File.Delete(Path.Combine(saves, "SYSTEM.MDW"));
+                    ui = Ui.Run(() => Ui.Call(home, "barRestore_ItemClick", null, null),
+                        f => Ui.SaveAs(Ui.Field<OpenFileDialog>(home, "openFileDialog"), backup));
+                    Assert.StartsWith("Failed to restore database.", ui.Messages[1]);
+                    Assert.True(File.Exists(Path.Combine(folder, "SYSTEM.MDW")));
                     ui = Ui.Run(() => Ui.Call(home, "barBackup_ItemClick", null, null),
                         f => Ui.SaveAs(Ui.Field<SaveFileDialog>(home, "saveFileDialog"), backup));
                     Assert.Equal("Database has been saved.", ui.Messages[ui.Messages.Count - 1]);
